@@ -1,0 +1,100 @@
+namespace App.Resources
+{
+    using ClipPastePhoto;
+    using System;
+    using System.Drawing;
+    using System.Runtime.InteropServices;
+    using System.Windows.Forms;
+
+    internal class MouseHook
+    {
+        private FormClip m_fClip;
+        private static int m_hHookWheel = 0;
+        public const int WhMouseLl = 7;
+        private HookProc m_WheelFunc;
+
+        [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, EntryPoint="SetWindowsHookEx")]
+        public static extern int SetWindowsHookEx(int p0, HookProc p1, IntPtr p2, int p3);
+        [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, EntryPoint="UnhookWindowsHookEx")]
+        public static extern bool UnhookWindowsHookEx(int p0);
+        [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, EntryPoint="CallNextHookEx")]
+        public static extern int CallNextHookEx(int p0, int p1, IntPtr p2, IntPtr p3);
+        public MouseHook(FormClip _fR)
+        {
+            this.m_fClip = _fR;
+        }
+
+        /// <summary>
+        /// A negative nCode has to go straight to CallNextHookEx. The struct is unpacked before
+        /// that check, but it is only used when nCode is 0 or more.
+        /// </summary>
+        public int HookCallback(int nCode, IntPtr wParam, IntPtr lParam)
+        {
+            HookStruct mHookStruct = (HookStruct) Marshal.PtrToStructure(lParam, typeof(HookStruct));
+            if (nCode >= 0)
+            {
+                // The hook gives screen coordinates, and they are changed to FormClip's client
+                // coordinates before being passed on.
+                Point point = this.m_fClip.PointToClient(new Point(mHookStruct.Point.X, mHookStruct.Point.Y));
+                this.m_fClip.MousePoint(point);
+            }
+            return CallNextHookEx(m_hHookWheel, nCode, wParam, lParam);
+        }
+
+        public void Install()
+        {
+            // The delegate is kept in a field so it stays alive while the native hook holds a
+            // pointer to it. If it were collected, callbacks would fail.
+            this.m_WheelFunc = new HookProc(this.HookCallback);
+            // Type 7 is the low-level mouse hook, and it has no module handle. The handle is
+            // static, so a second Install on any instance replaces the one Uninstall will release.
+            m_hHookWheel = SetWindowsHookEx(7, this.m_WheelFunc, IntPtr.Zero, AppDomain.GetCurrentThreadId());
+            if (m_hHookWheel == 0)
+            {
+                MessageBox.Show(@"마우스 훅(MouseHook)이 실패했습니다!!");
+            }
+        }
+
+        public void Uninstall()
+        {
+            // If unhooking fails, the handle is kept, so a later Uninstall can try again.
+            bool flag = UnhookWindowsHookEx(m_hHookWheel);
+            if (!flag)
+            {
+                MessageBox.Show(@"마우스 언훅(UnMouseHook)이 실패했습니다!!!");
+                return;
+            }
+            m_hHookWheel = 0;
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        public class NativePoint
+        {
+            public int X;
+            public int Y;
+
+            public NativePoint()
+            {
+            }
+        }
+
+        /// <summary>
+        /// The field order must match the native layout. Point is a class, so it is marshalled by
+        /// reference, not inline.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        public class HookStruct
+        {
+            public NativePoint Point;
+            public int MouseData;
+            public int Flags;
+            public int Time;
+
+            public HookStruct()
+            {
+            }
+        }
+
+        public delegate int HookProc(int param0, IntPtr param1, IntPtr param2);
+    }
+}
