@@ -2290,12 +2290,12 @@ namespace ClipPastePhoto
 		{
 			// The increment is recomputed before the control applies it, so each arrow press lands
 			// on a multiple of 16 or on the 0..255 ends.
-			this.toleranceNud.Increment = this.OneDigitDown(e.RightButtonPushed(), (int)this.toleranceNud.Value);
+			this.toleranceNud.Increment = this.OneDigitDown(e.IsUp, (int)this.toleranceNud.Value);
 		}
 
 		private void NudValueChanged_probabilityV(object sender, ExtendedNumericUpDown.UpDownEventArgs e)
 		{
-			this.probabilityNud.Increment = this.OneDigitDown(e.RightButtonPushed(), (int)this.probabilityNud.Value);
+			this.probabilityNud.Increment = this.OneDigitDown(e.IsUp, (int)this.probabilityNud.Value);
 		}
 
 		// Distance from the value to the next multiple of 16 (up) or to the previous one (down), within 0..255.
