@@ -2,7 +2,7 @@
 # Builds the program and its tests, then runs every test under Mono (on Xvfb when there is no display).
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build tests/ClipPastePhoto.Tests -c Release -nologo -v q
+dotnet build tests/ClipPastePhoto.Tests -c Release -nologo -v q -clp:NoSummary
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 run=(mono "$runner" tests/ClipPastePhoto.Tests/bin/Release/ClipPastePhoto.Tests.dll -noshadow -parallel none "$@")
 log=$(mktemp)
