@@ -25,6 +25,20 @@ namespace ClipPastePhoto
         {
             get
             {
+                // libgdiplus keeps a premultiplied copy of its own for Format32bppArgb instead of
+                // sharing the buffer, so the current Bits are copied in (a lock first writes that
+                // copy over the buffer). Under GDI+ this copies the bytes onto themselves. While a
+                // caller holds a lock (FloodFiller reads this again to unlock), the lock is refused.
+                try
+                {
+                    var bits = (byte[])this.Bits.Clone();
+                    var data = this._bitmap.LockBits(new Rectangle(Point.Empty, this._bitmap.Size), ImageLockMode.WriteOnly, this._bitmap.PixelFormat);
+                    Marshal.Copy(bits, 0, data.Scan0, bits.Length);
+                    this._bitmap.UnlockBits(data);
+                }
+                catch (InvalidOperationException)
+                {
+                }
                 return this._bitmap;
             }
             set
@@ -58,6 +72,8 @@ namespace ClipPastePhoto
             var graphics = Graphics.FromImage(this._bitmap);
             graphics.DrawImageUnscaledAndClipped(source, new Rectangle(0, 0, source.Width, source.Height));
             graphics.Dispose();
+            // A lock writes the drawing into Bits, where libgdiplus has not put it.
+            this._bitmap.UnlockBits(this._bitmap.LockBits(new Rectangle(Point.Empty, this._bitmap.Size), ImageLockMode.ReadOnly, format));
         }
 
         /// <summary>

@@ -5,6 +5,8 @@
  * the X server on a thread of its own, with its own display connection, and reports each move to
  * the hook procedure as Windows does: nCode 0, WM_MOUSEMOVE and an MSLLHOOKSTRUCT.
  */
+#define _GNU_SOURCE
+#include <dlfcn.h>
 #include <pthread.h>
 #include <unistd.h>
 #include <X11/Xlib.h>
@@ -39,7 +41,11 @@ static void *poll_pointer(void *arg)
     if (!display) return NULL;
     Window root = DefaultRootWindow(display);
     int lastX = -1, lastY = -1;
-    while (hook->running) {
+    /* Mono waits at exit for this thread, which it attached on the first call of the hook
+       procedure; so the thread ends when the runtime shuts down, and the program ends with a hook
+       still set, as on Windows. */
+    int (*shuttingDown)(void) = (int (*)(void))dlsym(RTLD_DEFAULT, "mono_runtime_is_shutting_down");
+    while (hook->running && !(shuttingDown && shuttingDown())) {
         Window rootReturn, child;
         int x, y, winX, winY;
         unsigned int mask;
