@@ -57,7 +57,6 @@ namespace ClipPastePhoto.Tests
                 WithGrayEditor(bmp, form =>
                 {
                     var editPicture = (ClipPicture)Field(form, "editPicture");
-                    var floodFiller = (FloodFiller)Field(form, "floodFiller");
                     Action clickBackground = () => Call(form, "CmbPictureBox_OnMouseDown", editPicture, new MouseEventArgs(MouseButtons.Left, 1, 3, 3, 0));
                     Func<int, int, int> shownAlpha = (x, y) => editPicture.PicEditableImage.Bitmap.GetPixel(x, y).A;
 
@@ -75,11 +74,15 @@ namespace ClipPastePhoto.Tests
                     Call(form, "OnButtonUndo_Click", null, EventArgs.Empty);
                     clickBackground();
                     Call(form, "CmbPictureBox_OnMouseDown", editPicture, new MouseEventArgs(MouseButtons.Right, 1, 3, 3, 0));
-                    // TODO(merge): assert on the picture FormPaste.BackfromClip keeps instead.
-                    Assert.Equal(1, floodFiller.BitmapOrg.Bitmap.GetPixel(3, 3).A);
-                    Assert.Equal(255, floodFiller.BitmapOrg.Bitmap.GetPixel(30, 20).A);
+                    var paste = (FormPaste)Field(form, "callForm");
+                    paste.Show();
                     Call(form, "OnButtonClipCancel_Click", null, EventArgs.Empty);
                     Assert.True(form.IsDisposed);
+                    var back = (Bitmap)paste.pictureBox.Image;
+                    Assert.Equal(0, back.GetPixel(3, 3).A);
+                    Assert.Equal(255, back.GetPixel(30, 20).A);
+                    paste.pasteHint.Close();
+                    paste.Dispose();
                 });
             });
         }
