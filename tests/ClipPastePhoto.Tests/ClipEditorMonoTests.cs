@@ -69,6 +69,21 @@ namespace ClipPastePhoto.Tests
                     Call(form, "ButtonPreview_Click", null, EventArgs.Empty);
                     Assert.Equal(255, shownAlpha(3, 3));
 
+                    // Paused at once, the recovery stops after its first pixel, the clicked one;
+                    // resumed, it makes the rest opaque again.
+                    clickBackground();
+                    ((NumericUpDown)Field(form, "refreshStepNud")).Value = 5;
+                    var recoverLabel = (Label)Field(form, "recoverLabel");
+                    Call(form, "ButtonRecover_Click", null, EventArgs.Empty);
+                    Call(form, "ButtonRecover_Click", null, EventArgs.Empty);
+                    Ui.Pump(300);
+                    Assert.True(recoverLabel.Enabled);
+                    Assert.Equal(1, shownAlpha(59, 39));
+                    Call(form, "ButtonRecover_Click", null, EventArgs.Empty);
+                    Assert.True(Ui.PumpUntil(() => !recoverLabel.Enabled));
+                    Assert.Equal(255, shownAlpha(3, 3));
+                    Assert.Equal(255, shownAlpha(59, 39));
+
                     // The simulation (right click) carries the transparency over to the picture
                     // that finish hands back.
                     Call(form, "OnButtonUndo_Click", null, EventArgs.Empty);
