@@ -15,7 +15,7 @@ namespace ClipPastePhoto.Tests
             FormPaste.FormClipWidth = n + 3; FormPaste.FormClipHeight = n + 4;
             FormPaste.FormPasteLeft = n + 5; FormPaste.FormPasteTop = n + 6;
             FormPaste.FormPasteWidth = n + 7; FormPaste.FormPasteHeight = n + 8;
-            FormPaste.InitColRange = n - 9;
+            FormPaste.InitColRange = n + 9;
             FormPaste.ShowPointer = showPointer;
             FormPaste.UseColorScale = useColorScale;
         }
@@ -40,7 +40,7 @@ namespace ClipPastePhoto.Tests
                     SetAll(500, !flags[0], !flags[1]);
                     IniFile.LoadSettings();
                     Assert.Equal(saved, Ints());
-                    Assert.Equal(1, FormPaste.InitColRange);
+                    Assert.Equal(19, FormPaste.InitColRange);
                     Assert.Equal(flags[0], FormPaste.ShowPointer);
                     Assert.Equal(flags[1], FormPaste.UseColorScale);
                 }
@@ -53,6 +53,7 @@ namespace ClipPastePhoto.Tests
             finally
             {
                 File.Delete(IniFile.FilePath);
+                FormPaste.InitColRange = 50;
             }
         }
 
