@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App.Resources;
 using Xunit;
@@ -29,8 +28,7 @@ namespace ClipPastePhoto.Tests
 
         private static void Mouse(Control label, string what, int x, int y)
         {
-            typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(label, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            Clip.Raise(label, "Mouse" + what, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         }
 
         private static void Drag(Control label, int dx, int dy)
@@ -99,8 +97,7 @@ namespace ClipPastePhoto.Tests
                     var bmp = clip.originalPicture.PicEditableImage.Bitmap;
                     Assert.Equal(new Size(60, 40), bmp.Size);
                     Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(0, 0).ToArgb());
-                    var fullColor = (CheckBox)typeof(FormClip).GetField("fullColorCheck", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(clip);
-                    Assert.Equal(item == form.colorClipMenuItem, fullColor.Checked);
+                    Assert.Equal(item == form.colorClipMenuItem, Clip.Get<CheckBox>(clip, "fullColorCheck").Checked);
                     clip.Close();
                 }
                 form.Close();
@@ -116,8 +113,7 @@ namespace ClipPastePhoto.Tests
                 form.sizableRectangle.Bounds = new Rectangle(10, 20, 60, 40);
                 form.grayClipMenuItem.PerformClick();
                 var clip = Open<FormClip>();
-                var finish = (Label)typeof(FormClip).GetField("labelFinish", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(clip);
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(finish, new object[] { EventArgs.Empty });
+                Clip.Click(clip, "labelFinish");
                 Assert.True(clip.IsDisposed);
                 var back = (Bitmap)form.pictureBox.Image;
                 Assert.Equal(Color.Red.ToArgb(), back.GetPixel(0, 0).ToArgb());

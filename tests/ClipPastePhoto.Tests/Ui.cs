@@ -42,12 +42,7 @@ namespace ClipPastePhoto.Tests
         /// <summary>Lets the windows handle their messages for a while.</summary>
         public static void Pump(int milliseconds = 200)
         {
-            var end = DateTime.Now.AddMilliseconds(milliseconds);
-            do
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            } while (DateTime.Now < end);
+            PumpUntil(() => false, milliseconds);
         }
 
         /// <summary>Pumps until the condition holds or the time is up.</summary>
