@@ -233,8 +233,10 @@ namespace ClipPastePhoto
         {
             InitializeComponent();
 
-            // Places the picture just below the caption label, 5 px from the left edge.
+            // Places the picture just below the caption label, 5 px from the left edge, and draws
+            // it at the designer's size until PicSize is set.
             this.Picture.Location = new Point(5, this.label1.Height);
+            this._size = this.Picture.Size;
             this.AutoScrollMargin = new Size(5, 5);
             // With the picture as parent, ArrowLocation is in picture coordinates. The Transparent
             // back color then shows the picture underneath instead of this control's gray.

@@ -280,7 +280,7 @@ namespace ClipPastePhoto
         /// <returns></returns>
         public int GetThreshold255()
         {
-            int ordinalPictureCount = 0;
+            long ordinalPictureCount = 0;
             int result = 0;     // 分離度が最大となるしきい値
             long allPictureCount = 0;
             double averageValue = 0.0;
@@ -315,8 +315,8 @@ namespace ClipPastePhoto
                     index += 4;
                 }
             }
-            // Integer division, so the mean is truncated. The loop also sums into an int, which
-            // limits the pixel count before overflow. An empty bitmap divides by zero.
+            // Integer division, so the mean is truncated. The sums are long, so a picture of any
+            // size adds up without overflow. An empty bitmap divides by zero.
             averageValue = ordinalPictureCount / (width * height);
 
             // For each candidate threshold i, pixels below i form class 1 and pixels at or above i
@@ -333,7 +333,7 @@ namespace ClipPastePhoto
                 for (int j = 0; j < i; j++)
                 {
                     n_1 += histogramByte[j];
-                    allPictureCount += histogramByte[j] * j;
+                    allPictureCount += (long)histogramByte[j] * j;
                 }
                 // When a class is empty, its mean keeps the previous value of average_1 or
                 // average_2 from an earlier threshold. Its count is 0, so that term drops out of
@@ -354,7 +354,7 @@ namespace ClipPastePhoto
                 for (int j = i; j < 256; j++)
                 {
                     n_2 += histogramByte[j];
-                    allPictureCount += histogramByte[j] * j;
+                    allPictureCount += (long)histogramByte[j] * j;
                 }
                 if (n_2 != 0)
                 {
@@ -2928,12 +2928,10 @@ namespace ClipPastePhoto
         {
             float h, l, s;
 
-            // The out arguments go in the order hue, lightness, saturation. RGBToHLS declares them
-            // as h, s, l.
-            RGBToHLS(r, g, b, out h, out l, out s);
+            RGBToHLS(r, g, b, out h, out s, out l);
 
             // Lightness is divided by 1.5, and a saturation below 120 (half of the 0–240 range) is
-            // moved a third of the way toward 240. Example: s = 60 becomes 60 + 180/1.5 = 180.
+            // moved two thirds of the way toward 240. Example: s = 60 becomes 60 + 180/1.5 = 180.
             float softRatio = 1.5f;
             l = l / softRatio;
 
@@ -2944,7 +2942,7 @@ namespace ClipPastePhoto
 
             //色相、輝度、彩度
             //R,G,Bに変換
-            HLSToRGB(h, l, s, out r, out g, out b);
+            HLSToRGB(h, s, l, out r, out g, out b);
 
             // HLSToRGB returns values from 0 to 255, so the byte casts do not wrap.
             byte col_r = (byte)r;
@@ -3945,9 +3943,9 @@ namespace ClipPastePhoto
                 double desB = c.B / 255.0;
 
                 //RGB値をガンマ圧縮から線形に戻す (sRGB ⇒ linear RGB)
-                double linR = (desR > 0.04045) ? Math.Pow((desR + 0.055) / 1.055, 2.2) : desR / 12.92;
-                double linG = (desG > 0.04045) ? Math.Pow((desG + 0.055) / 1.055, 2.2) : desG / 12.92;
-                double linB = (desB > 0.04045) ? Math.Pow((desB + 0.055) / 1.055, 2.2) : desB / 12.92;
+                double linR = (desR > 0.04045) ? Math.Pow((desR + 0.055) / 1.055, 2.4) : desR / 12.92;
+                double linG = (desG > 0.04045) ? Math.Pow((desG + 0.055) / 1.055, 2.4) : desG / 12.92;
+                double linB = (desB > 0.04045) ? Math.Pow((desB + 0.055) / 1.055, 2.4) : desB / 12.92;
 
                 //linear RGB ⇒ XYZ
                 double x = linR * 0.4124 + linG * 0.3576 + linB * 0.1805;

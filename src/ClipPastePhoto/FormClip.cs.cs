@@ -1100,9 +1100,8 @@ namespace ClipPastePhoto
 				return;
 			}
 			image = new Bitmap(manifestResourceStream);
-			// The stream can be disposed at this point because the Bitmap constructor has already
-			// decoded the image. The previous arrow image is disposed before it is replaced.
-			manifestResourceStream.Dispose();
+			// The stream stays open, as the Bitmap reads from it for its whole life. The previous
+			// arrow image is disposed before it is replaced.
 			this.originalPicture.ArrowSize = image.Size;
 			this.originalPicture.ArrowImage.Dispose();
 			this.originalPicture.ArrowImage = image;
@@ -1201,17 +1200,21 @@ namespace ClipPastePhoto
 					base.Invoke(invokePictRefresh);
 				}
 			}
-			this.threadGoon = false;
-			this.recoverIndex = 0;
-			this.threadAbort = false;
-			Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.IconRecoverStart());
-			if (manifestResourceStream == null)
+			// The end of the run goes to the UI thread, which owns the label and the flags.
+			base.Invoke(new FormClip.CompleteDelegate(delegate
 			{
-				return;
-			}
-			Bitmap image = new Bitmap(manifestResourceStream);
-			this.recoverLabel.Image = image;
-			base.Invoke(invokeAfterFill);
+				this.threadGoon = false;
+				this.recoverIndex = 0;
+				this.threadAbort = false;
+				Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.IconRecoverStart());
+				if (manifestResourceStream == null)
+				{
+					return;
+				}
+				Bitmap image = new Bitmap(manifestResourceStream);
+				this.recoverLabel.Image = image;
+				invokeAfterFill();
+			}));
 		}
 
 		private void SetButtonRecover()
@@ -1845,14 +1848,14 @@ namespace ClipPastePhoto
 		{
 			if (this.scaleNextTo == scaleName.FullColor)
 			{
-				if (this.brushKind >= 4 || this.brushKind <= 8)
+				if (this.brushKind >= 4 && this.brushKind <= 8)
 				{
 					this.floodFiller.Copy2EditableBitmap(this.floodFiller.BitmapOrg.Bitmap);
 					this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
 					return;
 				}
 			}
-			else if (this.brushKind >= 0 || this.brushKind <= 7)
+			else if (this.brushKind >= 0 && this.brushKind <= 7)
 			{
 				this.floodFiller.MonoColorBitmap2Bitmap(this.floodFiller.BitmapOrg, this.scaleNextTo);
 				this.floodFiller.CopyBitmap2Scale();

@@ -3,7 +3,8 @@
  * CallNextHookEx), which Mono does not have. App.config maps user32.dll to this library
  * (libwinstub.so) on every OS but Windows. A type 7 hook polls the pointer's screen position from
  * the X server on a thread of its own, with its own display connection, and reports each move to
- * the hook procedure as Windows does: nCode 0, WM_MOUSEMOVE and an MSLLHOOKSTRUCT.
+ * the hook procedure as Windows does: nCode 0, WM_MOUSEMOVE and an MSLLHOOKSTRUCT. Such a hook is
+ * global, as on Windows: asked for one thread, it fails.
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
@@ -65,7 +66,7 @@ static void *poll_pointer(void *arg)
 int SetWindowsHookEx(int idHook, HookProc proc, void *module, int threadId)
 {
     (void)module;
-    (void)threadId;
+    if (idHook == WH_MOUSE_LL && threadId != 0) return 0;
     pthread_mutex_lock(&hooks_lock);
     int handle = 0;
     for (int i = 0; i < MAX_HOOKS && !handle; i++) {

@@ -49,14 +49,24 @@ namespace ClipPastePhoto.Tests
             return clip;
         }
 
-        /// <summary>Runs the body on the UI thread with the editor open on the picture, and closes it.</summary>
+        /// <summary>
+        /// Runs the body on the UI thread with the editor open on the picture, and closes it. A
+        /// MessageBox on the way (a hook that fails, say) is closed and fails the test.
+        /// </summary>
         public static void Run(Bitmap bmp, Action<FormClip> body, bool fullColor = false)
         {
             Ui.Run(() =>
             {
-                var clip = Open(bmp, fullColor);
-                try { body(clip); }
-                finally { clip.Close(); }
+                int boxes = 0;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { boxes++; f.Close(); });
+                    timer.Start();
+                    var clip = Open(bmp, fullColor);
+                    try { body(clip); }
+                    finally { clip.Close(); }
+                }
+                Assert.Equal(0, boxes);
             });
         }
 

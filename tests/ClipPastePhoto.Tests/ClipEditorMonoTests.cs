@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using StringTables;
 using Xunit;
@@ -43,8 +44,13 @@ namespace ClipPastePhoto.Tests
                     Ui.Pump(300);
                     Assert.True(recoverLabel.Enabled);
                     Assert.Equal(1, shownAlpha(59, 39));
+                    // The worker leaves the label to the UI thread.
+                    var ui = Thread.CurrentThread;
+                    bool offThread = false;
+                    recoverLabel.Invalidated += (s, e) => offThread |= Thread.CurrentThread != ui;
                     Click(form, "recoverLabel");
                     Assert.True(Ui.PumpUntil(() => !recoverLabel.Enabled));
+                    Assert.False(offThread);
                     Assert.Equal(255, shownAlpha(3, 3));
                     Assert.Equal(255, shownAlpha(59, 39));
 

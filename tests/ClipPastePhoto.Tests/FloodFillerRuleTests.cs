@@ -32,6 +32,14 @@ namespace ClipPastePhoto.Tests
             int threshold = filler.GetThreshold255();
             Assert.InRange(threshold, 51, 200);
 
+            // 12 million pixels add up without overflow: the threshold is that of a small picture
+            // with the same tones in the same shares.
+            var small = new FloodFiller { Bitmap = Gray(8, 1, 20, 245, 250, 250, 250, 250, 250, 250) };
+            var big = new EditableBitmap(4000, 3000, PixelFormat.Format32bppArgb);
+            for (int i = 0; i < big.Bits.Length; i += 4)
+                big.Bits[i] = big.Bits[i + 1] = big.Bits[i + 2] = small.Bitmap.Bits[i % 32];
+            Assert.Equal(small.GetThreshold255(), new FloodFiller { Bitmap = big }.GetThreshold255());
+
             filler.BitmapScale = Picture(2, 1, 100, 99, 101, 7, 0, 0, 0, 255);
             filler.Bitmap = Picture(2, 1, 9, 9, 9, 9, 9, 9, 9, 9);
             filler.ThresholdFromScale(100);
