@@ -46,8 +46,9 @@ namespace App.Resources
             // The delegate is kept in a field so it stays alive while the native hook holds a
             // pointer to it. If it were collected, callbacks would fail.
             this.m_WheelFunc = new HookProc(this.HookCallback);
-            // Type 7 is the low-level mouse hook: global, with no module handle or thread. The handle is
-            // static, so a second Install on any instance replaces the one Uninstall will release.
+            // Type 7 is the low-level mouse hook: global, with no module handle or thread. The
+            // handle is static, so a second Install on any instance replaces the one Uninstall
+            // will release.
             m_hHookWheel = SetWindowsHookEx(7, this.m_WheelFunc, IntPtr.Zero, 0);
             if (m_hHookWheel == 0)
             {
