@@ -264,7 +264,7 @@ namespace ClipPastePhoto.Tests
         {
             Ui.Run(() =>
             {
-                var hook = Field(typeof(FormClip).Assembly.GetType("App.Resources.MouseHook"), "m_hHookWheel");
+                var hook = Field(typeof(FormClip).Assembly.GetType("App.Resources.MouseHook"), "m_hHook");
                 var paste = new FormPaste();
                 paste.Show();
                 var clip = Open(Halves(Color.Red, White), paste: paste);

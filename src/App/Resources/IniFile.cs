@@ -12,11 +12,11 @@ namespace App.Resources
         private static string filePath;
 
         [DllImport("KERNEL32.DLL", EntryPoint="GetPrivateProfileString")]
-        public static extern uint GetPrivateProfileString(string p0, string p1, string p2, StringBuilder p3, uint p4, string p5);
+        public static extern uint GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, uint nSize, string lpFileName);
         [DllImport("KERNEL32.DLL", EntryPoint="GetPrivateProfileInt")]
-        public static extern uint GetPrivateProfileInt(string p0, string p1, int p2, string p3);
+        public static extern uint GetPrivateProfileInt(string lpAppName, string lpKeyName, int nDefault, string lpFileName);
         [DllImport("KERNEL32.DLL", EntryPoint="WritePrivateProfileString")]
-        public static extern uint WritePrivateProfileString(string p0, string p1, string p2, string p3);
+        public static extern uint WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
 
         public static string FilePath
         {
@@ -38,7 +38,7 @@ namespace App.Resources
         public static void InitializeFilePath()
         {
             string path = Assembly.GetExecutingAssembly().Location;
-            string str2 = Path.GetFileNameWithoutExtension(path) + ".ini";
+            string iniFileName = Path.GetFileNameWithoutExtension(path) + ".ini";
             string directoryName = Path.GetDirectoryName(path);
             // Exact, case-insensitive match on the folder only, so a subfolder of it or the x86
             // program folder is not caught here.
@@ -51,7 +51,7 @@ namespace App.Resources
             }
             else
             {
-                filePath = directoryName + @"\" + str2;
+                filePath = directoryName + @"\" + iniFileName;
             }
         }
 

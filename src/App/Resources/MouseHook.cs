@@ -9,19 +9,19 @@ namespace App.Resources
     internal class MouseHook
     {
         private FormClip m_fClip;
-        private static int m_hHookWheel = 0;
+        private static int m_hHook = 0;
         public const int WhMouseLl = 7;
-        private HookProc m_WheelFunc;
+        private HookProc m_HookFunc;
 
         [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, EntryPoint="SetWindowsHookEx")]
-        public static extern int SetWindowsHookEx(int p0, HookProc p1, IntPtr p2, int p3);
+        public static extern int SetWindowsHookEx(int idHook, HookProc lpfn, IntPtr hMod, int dwThreadId);
         [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, EntryPoint="UnhookWindowsHookEx")]
-        public static extern bool UnhookWindowsHookEx(int p0);
+        public static extern bool UnhookWindowsHookEx(int hhk);
         [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Auto, EntryPoint="CallNextHookEx")]
-        public static extern int CallNextHookEx(int p0, int p1, IntPtr p2, IntPtr p3);
-        public MouseHook(FormClip _fR)
+        public static extern int CallNextHookEx(int hhk, int nCode, IntPtr wParam, IntPtr lParam);
+        public MouseHook(FormClip _fClip)
         {
-            this.m_fClip = _fR;
+            this.m_fClip = _fClip;
         }
 
         /// <summary>
@@ -38,19 +38,19 @@ namespace App.Resources
                 Point point = this.m_fClip.PointToClient(new Point(mHookStruct.Point.X, mHookStruct.Point.Y));
                 this.m_fClip.MousePoint(point);
             }
-            return CallNextHookEx(m_hHookWheel, nCode, wParam, lParam);
+            return CallNextHookEx(m_hHook, nCode, wParam, lParam);
         }
 
         public void Install()
         {
             // The delegate is kept in a field so it stays alive while the native hook holds a
             // pointer to it. If it were collected, callbacks would fail.
-            this.m_WheelFunc = new HookProc(this.HookCallback);
-            // Type 7 is the low-level mouse hook: global, with no module handle or thread. The
+            this.m_HookFunc = new HookProc(this.HookCallback);
+            // WhMouseLl is the low-level mouse hook: global, with no module handle or thread. The
             // handle is static, so a second Install on any instance replaces the one Uninstall
             // will release.
-            m_hHookWheel = SetWindowsHookEx(7, this.m_WheelFunc, IntPtr.Zero, 0);
-            if (m_hHookWheel == 0)
+            m_hHook = SetWindowsHookEx(WhMouseLl, this.m_HookFunc, IntPtr.Zero, 0);
+            if (m_hHook == 0)
             {
                 MessageBox.Show(@"마우스 훅(MouseHook)이 실패했습니다!!");
             }
@@ -59,13 +59,12 @@ namespace App.Resources
         public void Uninstall()
         {
             // If unhooking fails, the handle is kept, so a later Uninstall can try again.
-            bool flag = UnhookWindowsHookEx(m_hHookWheel);
-            if (!flag)
+            if (!UnhookWindowsHookEx(m_hHook))
             {
                 MessageBox.Show(@"마우스 언훅(UnMouseHook)이 실패했습니다!!!");
                 return;
             }
-            m_hHookWheel = 0;
+            m_hHook = 0;
         }
 
         [StructLayout(LayoutKind.Sequential)]
@@ -96,6 +95,6 @@ namespace App.Resources
             }
         }
 
-        public delegate int HookProc(int param0, IntPtr param1, IntPtr param2);
+        public delegate int HookProc(int nCode, IntPtr wParam, IntPtr lParam);
     }
 }
