@@ -24,7 +24,7 @@ namespace ClipPastePhoto
             // 
             // Picture
             // 
-            this.Picture.BackgroundImage = App.Resources.Assets.LoadBitmap14();
+            this.Picture.BackgroundImage = App.Resources.Assets.Checkerboard();
             this.Picture.Location = new System.Drawing.Point(23, 24);
             this.Picture.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.Picture.Name = StringTables.StringTable.bu();

@@ -646,7 +646,7 @@ namespace ClipPastePhoto
 			this.AllGestureReset();
 			this.brushKind = 2;
 			Stream manifestResourceStream;
-			using (MemoryStream ms = new MemoryStream(Assets.LoadBytes5()))
+			using (MemoryStream ms = new MemoryStream(Assets.CursorPicker()))
 			{
 				this.editPicture.PicCursor = new Cursor(ms);
 			}
@@ -683,7 +683,7 @@ namespace ClipPastePhoto
 			{
 				this.brushKind = 5;
 				Stream manifestResourceStream;
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes5()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorPicker()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -813,7 +813,7 @@ namespace ClipPastePhoto
 				this.CMD_Kind = 1;
 				Bitmap image;
 				Stream manifestResourceStream;
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes4()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize1()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -857,7 +857,7 @@ namespace ClipPastePhoto
 				this.CMD_Kind = 16;
 				Bitmap image;
 				Stream manifestResourceStream;
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes1()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize16()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -901,7 +901,7 @@ namespace ClipPastePhoto
 				this.CMD_Kind = 32;
 				Bitmap image;
 				Stream manifestResourceStream;
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes2()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize32()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -945,7 +945,7 @@ namespace ClipPastePhoto
 				this.CMD_Kind = 64;
 				Bitmap image;
 				Stream manifestResourceStream;
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes3()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize64()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -1389,7 +1389,7 @@ namespace ClipPastePhoto
 			switch (this.CMD_Kind)
 			{
 			case 1:
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes4()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize1()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -1399,7 +1399,7 @@ namespace ClipPastePhoto
 				}
 				break;
 			case 16:
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes1()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize16()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -1409,7 +1409,7 @@ namespace ClipPastePhoto
 				}
 				break;
 			case 32:
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes2()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize32()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -1419,7 +1419,7 @@ namespace ClipPastePhoto
 				}
 				break;
 			case 64:
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes3()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize64()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -1429,7 +1429,7 @@ namespace ClipPastePhoto
 				}
 				break;
 			default:
-				using (MemoryStream ms = new MemoryStream(Assets.LoadBytes2()))
+				using (MemoryStream ms = new MemoryStream(Assets.CursorSize32()))
 				{
 					this.editPicture.PicCursor = new Cursor(ms);
 				}
@@ -2955,7 +2955,7 @@ namespace ClipPastePhoto
 			this.restoreIcon.TabIndex = 11;
 			this.restoreIcon.Click += new System.EventHandler(this.RestoreIcon_Click);
 			this.eraserIcon.BackColor = System.Drawing.Color.Gainsboro;
-			this.eraserIcon.Image = Assets.LoadBitmap9();
+			this.eraserIcon.Image = Assets.IconEraser();
 			this.eraserIcon.Location = new System.Drawing.Point(70, 22);
 			this.eraserIcon.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.eraserIcon.Name = StringTable.EraserIconName();
@@ -2971,7 +2971,7 @@ namespace ClipPastePhoto
 			this.undoEditLabel.TabIndex = 9;
 			this.undoEditLabel.Click += new System.EventHandler(this.OnButtonAgain_Click);
 			this.sameColorIcon.BackColor = System.Drawing.Color.White;
-			this.sameColorIcon.Image = Assets.LoadBitmap12();
+			this.sameColorIcon.Image = Assets.IconSameColor();
 			this.sameColorIcon.Location = new System.Drawing.Point(70, 56);
 			this.sameColorIcon.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.sameColorIcon.Name = StringTable.SameColorIconName();
@@ -2999,7 +2999,7 @@ namespace ClipPastePhoto
 			this.brushHintLabel.Size = new System.Drawing.Size(90, 14);
 			this.brushHintLabel.TabIndex = 9;
 			this.brushHintLabel.Text = StringTable.BrushHintLabelName();
-			this.brushSize64Label.Image = Assets.LoadBitmap6();
+			this.brushSize64Label.Image = Assets.IconSize64Off();
 			this.brushSize64Label.Location = new System.Drawing.Point(118, 15);
 			this.brushSize64Label.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.brushSize64Label.Name = StringTable.BrushSize64LabelName();
@@ -3007,7 +3007,7 @@ namespace ClipPastePhoto
 			this.brushSize64Label.TabIndex = 9;
 			this.brushSize64Label.Click += new System.EventHandler(this.OnSizeButton64_checked);
 			this.brushSize1Label.BackColor = System.Drawing.Color.Transparent;
-			this.brushSize1Label.Image = Assets.LoadBitmap7();
+			this.brushSize1Label.Image = Assets.IconSize1Off();
 			this.brushSize1Label.Location = new System.Drawing.Point(0, 30);
 			this.brushSize1Label.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.brushSize1Label.Name = StringTable.BrushSize1LabelName();
@@ -3015,7 +3015,7 @@ namespace ClipPastePhoto
 			this.brushSize1Label.TabIndex = 8;
 			this.brushSize1Label.Click += new System.EventHandler(this.OnSizeButton1_checked);
 			this.brushSize16Label.BackColor = System.Drawing.Color.Transparent;
-			this.brushSize16Label.Image = Assets.LoadBitmap4();
+			this.brushSize16Label.Image = Assets.IconSize16Off();
 			this.brushSize16Label.Location = new System.Drawing.Point(30, 25);
 			this.brushSize16Label.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.brushSize16Label.Name = StringTable.BrushSize16LabelName();
@@ -3023,7 +3023,7 @@ namespace ClipPastePhoto
 			this.brushSize16Label.TabIndex = 4;
 			this.brushSize16Label.Click += new System.EventHandler(this.OnSizeButton16_checked);
 			this.brushSize32Label.BackColor = System.Drawing.Color.Transparent;
-			this.brushSize32Label.Image = Assets.LoadBitmap2();
+			this.brushSize32Label.Image = Assets.IconSize32On();
 			this.brushSize32Label.Location = new System.Drawing.Point(74, 25);
 			this.brushSize32Label.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
 			this.brushSize32Label.Name = StringTable.BrushSize32LabelName();

@@ -48,7 +48,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type byte[].
         /// </summary>
-        internal static byte[] LoadBytes1() {
+        internal static byte[] CursorSize16() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.fT(), resourceCulture);
             return ((byte[])(obj));
         }
@@ -56,7 +56,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type byte[].
         /// </summary>
-        internal static byte[] LoadBytes2() {
+        internal static byte[] CursorSize32() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.ft(), resourceCulture);
             return ((byte[])(obj));
         }
@@ -64,7 +64,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type byte[].
         /// </summary>
-        internal static byte[] LoadBytes3() {
+        internal static byte[] CursorSize64() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.fU(), resourceCulture);
             return ((byte[])(obj));
         }
@@ -80,7 +80,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap LoadBitmap2() {
+        internal static System.Drawing.Bitmap IconSize32On() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.fV(), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
@@ -96,7 +96,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap LoadBitmap4() {
+        internal static System.Drawing.Bitmap IconSize16Off() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.fW(), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
@@ -112,7 +112,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap LoadBitmap6() {
+        internal static System.Drawing.Bitmap IconSize64Off() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.fX(), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
@@ -120,7 +120,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type byte[].
         /// </summary>
-        internal static byte[] LoadBytes4() {
+        internal static byte[] CursorSize1() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.fx(), resourceCulture);
             return ((byte[])(obj));
         }
@@ -128,7 +128,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap LoadBitmap7() {
+        internal static System.Drawing.Bitmap IconSize1Off() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.fY(), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
@@ -144,7 +144,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap LoadBitmap9() {
+        internal static System.Drawing.Bitmap IconEraser() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.fZ(), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
@@ -160,7 +160,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type byte[].
         /// </summary>
-        internal static byte[] LoadBytes5() {
+        internal static byte[] CursorPicker() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.GA(), resourceCulture);
             return ((byte[])(obj));
         }
@@ -176,7 +176,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap LoadBitmap12() {
+        internal static System.Drawing.Bitmap IconSameColor() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.GB(), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
@@ -192,7 +192,7 @@ namespace App.Resources {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap LoadBitmap14() {
+        internal static System.Drawing.Bitmap Checkerboard() {
             object obj = ResourceManager.GetObject(global::StringTables.StringTable.GC(), resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
