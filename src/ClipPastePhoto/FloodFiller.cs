@@ -40,8 +40,8 @@ namespace ClipPastePhoto
         private bool[] matchedDots;
         private int srcIdx;
         private int bmpStride;
-        private byte[] ptChange;
-        private byte[] ptMatch;
+        private byte[] fillColor;
+        private byte[] matchColor;
 
         /// <summary>
         /// 指定のRGBからHLS（0-240階調）を算出して返す
@@ -99,7 +99,7 @@ namespace ClipPastePhoto
             //240階調の色相を360°に換算する
             const float ratio = 1.5f;
             // Hue goes back from 0–240 to degrees. Example: 120 becomes 180°.
-            H = (float)(H * ratio);
+            H = H * ratio;
 
             S = S / sat;
             L = L / sat;
@@ -358,7 +358,7 @@ namespace ClipPastePhoto
                 }
                 if (n_2 != 0)
                 {
-                    average_2 = (double)allPictureCount / (double)n_2;
+                    average_2 = (double)allPictureCount / n_2;
 
                     for (int j = i; j < 256; j++)
                     {
@@ -958,7 +958,7 @@ namespace ClipPastePhoto
             }
 
             // fromPos is the reference for the first stroke only. After that, SetBorder uses the
-            // point it stored in tempWhitePixelPoint.
+            // point it stored in lastInnerPoint.
             SetBorder(bitNoColor, brushSize, fromPos);
             bitNoColor.Clear();
             return true;
@@ -1003,7 +1003,7 @@ namespace ClipPastePhoto
                 // On the first stroke there is no previous edge, so distances are measured from
                 // the brush centre. On later strokes they are measured from the last inner edge
                 // point, which favours edges that continue the previous one.
-                if (tempWhitePixelPoint == Point.Empty && tempBlackPixelPoint == Point.Empty)
+                if (lastInnerPoint == Point.Empty && lastOuterPoint == Point.Empty)
                 {
                     xDiff = fromPos.X - bitNoColor[j].Position.X;
                     yDiff = fromPos.Y - bitNoColor[j].Position.Y;
@@ -1028,11 +1028,11 @@ namespace ClipPastePhoto
                 }
                 else
                 {
-                    xDiff = tempWhitePixelPoint.X - bitNoColor[j].Position.X;
-                    yDiff = tempWhitePixelPoint.Y - bitNoColor[j].Position.Y;
+                    xDiff = lastInnerPoint.X - bitNoColor[j].Position.X;
+                    yDiff = lastInnerPoint.Y - bitNoColor[j].Position.Y;
 
-                    distBetwPoints = Math.Sqrt(Math.Pow((tempWhitePixelPoint.X - bitNoColor[j].Position.X), 2.0)
-                                                       + Math.Pow((tempWhitePixelPoint.Y - bitNoColor[j].Position.Y), 2.0));
+                    distBetwPoints = Math.Sqrt(Math.Pow((lastInnerPoint.X - bitNoColor[j].Position.X), 2.0)
+                                                       + Math.Pow((lastInnerPoint.Y - bitNoColor[j].Position.Y), 2.0));
 
                     ColSpeed = ColDist / distBetwPoints;
 
@@ -1047,11 +1047,11 @@ namespace ClipPastePhoto
                 }
             }
 
-            // The field names are crossed on purpose: tempWhitePixelPoint holds the inner (black)
-            // point and serves as the next stroke's reference. Both stay Point.Empty if no edge
-            // was found, for example with fewer than two samples.
-            tempWhitePixelPoint = blackPt;
-            tempBlackPixelPoint = whitePt;
+            // lastInnerPoint holds the inner (black) point and serves as the next stroke's
+            // reference. Both stay Point.Empty if no edge was found, for example with fewer than
+            // two samples.
+            lastInnerPoint = blackPt;
+            lastOuterPoint = whitePt;
 
             // selectedColorDist stays 0 when every pair had the same colour, so nothing is drawn
             // for a flat area.
@@ -1129,7 +1129,7 @@ namespace ClipPastePhoto
             if (beforeDotBorder.Count > 1)
             {
                 {
-                    int k_idxPlus1, k_idxPlus2, k_idxMinus1, k_idxMinus2, k_outerBitsIndex, k_innerBitsIndex;
+                    int leftInnerX, rightOuterX, rightInnerX, leftOuterX, k_outerBitsIndex, k_innerBitsIndex;
 
                     for (int i = 0; i < beforeDotBorder.Count; i++)
                     {
@@ -1137,20 +1137,20 @@ namespace ClipPastePhoto
                         // are checked. If the outer one is marked (alpha 0 or 1) and the one
                         // between is still visible, that between pixel is marked too. This closes
                         // one-pixel gaps next to the traced line.
-                        k_idxMinus2 = beforeDotBorder[i].X - 2;
+                        leftOuterX = beforeDotBorder[i].X - 2;
 
-                        k_idxPlus1 = k_idxMinus2 + 1;
+                        leftInnerX = leftOuterX + 1;
 
-                        k_idxPlus2 = beforeDotBorder[i].X + 2;
+                        rightOuterX = beforeDotBorder[i].X + 2;
 
-                        k_idxMinus1 = k_idxPlus2 - 1;
+                        rightInnerX = rightOuterX - 1;
 
                         // The bounds check stops at the row edges. The row itself is assumed to
                         // lie inside the bitmap.
-                        if (k_idxMinus2 >= 0)
+                        if (leftOuterX >= 0)
                         {
-                            k_outerBitsIndex = (width * (beforeDotBorder[i].Y) + k_idxMinus2) * RGBLen;
-                            k_innerBitsIndex = (width * (beforeDotBorder[i].Y) + k_idxPlus1) * RGBLen;
+                            k_outerBitsIndex = (width * (beforeDotBorder[i].Y) + leftOuterX) * RGBLen;
+                            k_innerBitsIndex = (width * (beforeDotBorder[i].Y) + leftInnerX) * RGBLen;
 
                             if (bits[k_outerBitsIndex + 3] <= 1 && bits[k_innerBitsIndex + 3] > 1)
                             {
@@ -1158,10 +1158,10 @@ namespace ClipPastePhoto
                             }
                         }
 
-                        if (k_idxPlus2 < width)
+                        if (rightOuterX < width)
                         {
-                            k_outerBitsIndex = (width * (beforeDotBorder[i].Y) + k_idxPlus2) * RGBLen;
-                            k_innerBitsIndex = (width * (beforeDotBorder[i].Y) + k_idxMinus1) * RGBLen;
+                            k_outerBitsIndex = (width * (beforeDotBorder[i].Y) + rightOuterX) * RGBLen;
+                            k_innerBitsIndex = (width * (beforeDotBorder[i].Y) + rightInnerX) * RGBLen;
 
                             if (bits[k_outerBitsIndex + 3] <= 1 && bits[k_innerBitsIndex + 3] > 1)
                             {
@@ -1258,10 +1258,10 @@ namespace ClipPastePhoto
                             }
                             else
                             {
-                                int tempWid = (int)Math.Round((double)(toPos.Y - fromPos.Y) * (tempHeight - fromPos.Y) /
+                                int lineX = (int)Math.Round((double)(toPos.Y - fromPos.Y) * (tempHeight - fromPos.Y) /
                                             (fromPos.X - toPos.X) + (fromPos.X), MidpointRounding.AwayFromZero);
 
-                                if (tempWidth == tempWid)
+                                if (tempWidth == lineX)
                                 {
                                     index = (tempHeight * width + tempWidth) * srcIdx;
                                     Color colRes = Color.FromArgb(bits[index + 3], bits[index + 2], bits[index + 1], bits[index + 0]);
@@ -1323,7 +1323,7 @@ namespace ClipPastePhoto
             eWidth = (fromPos.X + rad <= width - 1) ? (fromPos.X + rad) : width;
 
             // Rows are scanned bottom to top, so the list starts from the largest Y. It is
-            // reversed at 1278 for down-right moves.
+            // reversed below for down-right moves.
             for (tempHeight = eHeight - 1; tempHeight >= startHeight; tempHeight--)
             {
                 for (tempWidth = startWidth; tempWidth < eWidth; tempWidth++)
@@ -1381,9 +1381,9 @@ namespace ClipPastePhoto
                             }
                             else
                             {
-                                var og = (int)Math.Round((double)(toPos.Y - fromPos.Y) * (tempHeight - fromPos.Y) /
+                                var lineX = (int)Math.Round((double)(toPos.Y - fromPos.Y) * (tempHeight - fromPos.Y) /
                                                         (fromPos.X - toPos.X) + (fromPos.X), MidpointRounding.AwayFromZero);
-                                if (tempWidth == og)
+                                if (tempWidth == lineX)
                                 {
                                     index = (tempHeight * width + tempWidth) * srcIdx;
                                     Color colRes = Color.FromArgb(bits[index + 3], bits[index + 2], bits[index + 1], bits[index + 0]);
@@ -2901,16 +2901,16 @@ namespace ClipPastePhoto
         public double LabDistanceFromRGBColor(int A_r, int A_g, int A_b, int B_r, int B_g, int B_b)
         {
             // Alpha is forced to 255, so only RGB affects the distance.
-            Color dummyCol1 = Color.FromArgb(255, A_r, A_g, A_b);
-            Color dummyCol2 = Color.FromArgb(255, B_r, B_g, B_b);
+            Color colorA = Color.FromArgb(255, A_r, A_g, A_b);
+            Color colorB = Color.FromArgb(255, B_r, B_g, B_b);
 
-            FloodFiller.LabColor dumLab1 = new FloodFiller.LabColor(dummyCol1);
-            FloodFiller.LabColor dumLab2 = new FloodFiller.LabColor(dummyCol2);
+            FloodFiller.LabColor labA = new FloodFiller.LabColor(colorA);
+            FloodFiller.LabColor labB = new FloodFiller.LabColor(colorB);
 
             //L*, a*, b*それぞれの差の二乗和の平方根を色の距離とする
-            double lDis0 = Math.Pow(dumLab2.L - dumLab1.L, 2);
-            double lDis1 = Math.Pow(dumLab2.A - dumLab1.A, 2);
-            double lDis2 = Math.Pow(dumLab2.B - dumLab1.B, 2);
+            double lDis0 = Math.Pow(labB.L - labA.L, 2);
+            double lDis1 = Math.Pow(labB.A - labA.A, 2);
+            double lDis2 = Math.Pow(labB.B - labA.B, 2);
 
             // This is the plain CIE76 distance: the Euclidean distance in L*a*b*. Example: black
             // to white gives about 100.
@@ -2959,12 +2959,12 @@ namespace ClipPastePhoto
         /// <param name="bmp">System.Drawing.Bitmap Bitmap</param>
         public void Copy2EditableBitmap(System.Drawing.Bitmap bmp)
         {
-            int widhide = bmp.Width;
-            int heidite = bmp.Height;
+            int bmpWidth = bmp.Width;
+            int bmpHeight = bmp.Height;
 
             bits = bitmap.Bits;
 
-            System.Drawing.Rectangle rect = new Rectangle(0, 0, widhide, heidite);
+            System.Drawing.Rectangle rect = new Rectangle(0, 0, bmpWidth, bmpHeight);
 
             System.Drawing.Imaging.BitmapData data = bmp.LockBits(rect,
                 System.Drawing.Imaging.ImageLockMode.ReadOnly,
@@ -2972,7 +2972,7 @@ namespace ClipPastePhoto
 
             // Width * height * 4 bytes are copied in one block. That assumes the locked stride is
             // width * 4, which holds for 32bpp. bitmap.Bits must have at least that many bytes.
-            int ArraySize = widhide * heidite * 4;
+            int ArraySize = bmpWidth * bmpHeight * 4;
 
             System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bits, 0, ArraySize);
 
@@ -2986,18 +2986,18 @@ namespace ClipPastePhoto
         /// <param name="bmp">System.Drawing.Bitmap Bitmap</param>
         public void Copy2BitmapOrg(System.Drawing.Bitmap bmp)
         {
-            int widhide = bmp.Width;
-            int heidite = bmp.Height;
+            int bmpWidth = bmp.Width;
+            int bmpHeight = bmp.Height;
 
             bits = bitmapOrg.Bits;
 
-            System.Drawing.Rectangle rect = new Rectangle(0, 0, widhide, heidite);
+            System.Drawing.Rectangle rect = new Rectangle(0, 0, bmpWidth, bmpHeight);
 
             System.Drawing.Imaging.BitmapData data = bmp.LockBits(rect,
                 System.Drawing.Imaging.ImageLockMode.ReadOnly,
                 System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
-            int ArraySize = widhide * heidite * 4;
+            int ArraySize = bmpWidth * bmpHeight * 4;
 
             System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bits, 0, ArraySize);
 
@@ -3047,8 +3047,8 @@ namespace ClipPastePhoto
         /// at the start of each fill.
         /// </summary>
         public List<int> bmpTransIndex = new List<int>();
-        private Point tempWhitePixelPoint = Point.Empty;
-        private Point tempBlackPixelPoint = Point.Empty;
+        private Point lastInnerPoint = Point.Empty;
+        private Point lastOuterPoint = Point.Empty;
         private Color tempWhitePixelColor = Color.Empty, tempBlackPixelColor = Color.Empty;
 
         /// <summary>
@@ -3076,7 +3076,7 @@ namespace ClipPastePhoto
             int index = bmpStride * pt.Y + pt.X * srcIdx;
 
             //Save Color to match
-            ptMatch = new byte[] { bitmap.Bits[index + 0], bitmap.Bits[index + 1], bitmap.Bits[index + 2], bitmap.Bits[index + 3] };
+            matchColor = new byte[] { bitmap.Bits[index + 0], bitmap.Bits[index + 1], bitmap.Bits[index + 2], bitmap.Bits[index + 3] };
 
             //return, if the clicked area is already transparent.
             if (bitmap.Bits[index + 3] == 0) return;
@@ -3088,7 +3088,7 @@ namespace ClipPastePhoto
             byte alp_val = (byte)((numUpDown <= 1) ? 1 : numUpDown);
 
             //Must not be 0
-            ptChange = new byte[] { bitmap.Bits[index + 0], bitmap.Bits[index + 1], bitmap.Bits[index + 2], alp_val };
+            fillColor = new byte[] { bitmap.Bits[index + 0], bitmap.Bits[index + 1], bitmap.Bits[index + 2], alp_val };
 
             DoHFill(pt.X, pt.Y);
 
@@ -3102,7 +3102,7 @@ namespace ClipPastePhoto
 
                 // These are per-pixel indexes into matchedDots (not byte offsets) for the rows
                 // above and below, starting at the span's first column. Both move one step per
-                // column at 2948.
+                // column at the end of the loop.
                 int downPxIdx = width * (currentRange.Row + 1) + currentRange.StartX;
                 int upPxIdx = width * (currentRange.Row - 1) + currentRange.StartX;
 
@@ -3120,10 +3120,10 @@ namespace ClipPastePhoto
                     // and are not started again.
                     if (currentRange.Row > 0 &&                 //Top Row Area
                         (!matchedDots[upPxIdx] &&
-                        bits[indexAt + 0] == ptMatch[0] &&
-                        bits[indexAt + 1] == ptMatch[1] &&
-                        bits[indexAt + 2] == ptMatch[2] &&
-                        bits[indexAt + 3] == ptMatch[3]))
+                        bits[indexAt + 0] == matchColor[0] &&
+                        bits[indexAt + 1] == matchColor[1] &&
+                        bits[indexAt + 2] == matchColor[2] &&
+                        bits[indexAt + 3] == matchColor[3]))
                     {
                         DoHFill(i, upY);
                     }
@@ -3134,10 +3134,10 @@ namespace ClipPastePhoto
                     // Row < height - 1 test short-circuits before any read.
                     if (currentRange.Row < height - 1 &&     // Bottom Row Area
                         (!matchedDots[downPxIdx] &&
-                        (bits[indexAt + 0] == ptMatch[0] &&
-                        bits[indexAt + 1] == ptMatch[1] &&
-                        bits[indexAt + 2] == ptMatch[2] &&
-                        bits[indexAt + 3] == ptMatch[3])))
+                        (bits[indexAt + 0] == matchColor[0] &&
+                        bits[indexAt + 1] == matchColor[1] &&
+                        bits[indexAt + 2] == matchColor[2] &&
+                        bits[indexAt + 3] == matchColor[3])))
                     {
                         DoHFill(i, downY);
                     }
@@ -3155,7 +3155,7 @@ namespace ClipPastePhoto
         {
             // The left walk stops at column 0, so the fill never wraps into the previous row. The
             // do-while paints the start pixel before any test, so the caller must have checked
-            // that (x, y) matches ptMatch and is not yet in matchedDots.
+            // that (x, y) matches matchColor and is not yet in matchedDots.
             const int g_x_start = 0;
 
             int firstX = x;
@@ -3163,15 +3163,15 @@ namespace ClipPastePhoto
             int tempIndex = width * y + x;
 
             // Each painted pixel is marked in matchedDots before the next test, so a pixel is
-            // never painted or queued twice. This matters because ptChange can equal ptMatch:
+            // never painted or queued twice. This matters because fillColor can equal matchColor:
             // FloodFill keeps the clicked RGB, and only alpha may stay the same when numUpDown
             // already matches the clicked alpha.
             do   //Draw on Left direction from x
             {
-                bits[index + 0] = ptChange[0];
-                bits[index + 1] = ptChange[1];
-                bits[index + 2] = ptChange[2];
-                bits[index + 3] = ptChange[3];
+                bits[index + 0] = fillColor[0];
+                bits[index + 1] = fillColor[1];
+                bits[index + 2] = fillColor[2];
+                bits[index + 3] = fillColor[3];
 
                 // This records the alpha byte offset (index + 3) rather than the pixel index, so
                 // later users of bmpTransIndex can write alpha straight into Bits.
@@ -3182,10 +3182,10 @@ namespace ClipPastePhoto
                 index -= srcIdx;
             } while (firstX >= g_x_start &&
                    (!matchedDots[tempIndex] &&
-                    bits[index + 0] == ptMatch[0] &&
-                    bits[index + 1] == ptMatch[1] &&
-                    bits[index + 2] == ptMatch[2] &&
-                    bits[index + 3] == ptMatch[3]));
+                    bits[index + 0] == matchColor[0] &&
+                    bits[index + 1] == matchColor[1] &&
+                    bits[index + 2] == matchColor[2] &&
+                    bits[index + 3] == matchColor[3]));
                     
             // The loop leaves firstX one step past the last painted pixel, so the increment moves
             // it back onto the leftmost filled column. Example: a run painted at x = 7, 6, 5 exits
@@ -3199,10 +3199,10 @@ namespace ClipPastePhoto
 
             do  //Draw on Right direction from x
             {
-                bits[index + 0] = ptChange[0];
-                bits[index + 1] = ptChange[1];
-                bits[index + 2] = ptChange[2];
-                bits[index + 3] = ptChange[3];
+                bits[index + 0] = fillColor[0];
+                bits[index + 1] = fillColor[1];
+                bits[index + 2] = fillColor[2];
+                bits[index + 3] = fillColor[3];
 
                 bmpTransIndex.Add(index + 3);
                 matchedDots[tempIndex] = true;
@@ -3211,10 +3211,10 @@ namespace ClipPastePhoto
                 index += srcIdx;
             } while (finishX < width &&
                    (!matchedDots[tempIndex] && 
-                    bits[index + 0] == ptMatch[0] &&
-                    bits[index + 1] == ptMatch[1] &&
-                    bits[index + 2] == ptMatch[2] &&
-                    bits[index + 3] == ptMatch[3]));
+                    bits[index + 0] == matchColor[0] &&
+                    bits[index + 1] == matchColor[1] &&
+                    bits[index + 2] == matchColor[2] &&
+                    bits[index + 3] == matchColor[3]));
 
             // The same one-past overrun as on the left. The span is inclusive: StartX..EndX both
             // filled.
@@ -3239,7 +3239,7 @@ namespace ClipPastePhoto
             System.Drawing.Size sz = bitmap.Bitmap.Size;
 
             // newBits starts as white with alpha 0. Alpha 0 in newBits means "not yet traced",
-            // which the scan at 3054 relies on, and 3083 copies only pixels that were traced.
+            // which the tracing scan relies on, and the copy back takes only traced pixels.
             byte[] newBits = new byte[(width * height) * 4];
 
             for (int i = 0; i < height; i++)
@@ -3257,12 +3257,12 @@ namespace ClipPastePhoto
 
             // The pixels are read with LockBits in 32bpp ARGB, so the byte layout is B, G, R, A
             // per pixel, which matches the offsets used below.
-            var check = bitmap.Bitmap.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, sz),
+            var data = bitmap.Bitmap.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, sz),
                         System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
-            System.Runtime.InteropServices.Marshal.Copy(check.Scan0, bits, 0, bits.Length);
+            System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bits, 0, bits.Length);
 
-            bitmap.Bitmap.UnlockBits(check);
+            bitmap.Bitmap.UnlockBits(data);
 
             // The outer one-pixel frame is skipped, so j - 1 and j + 1 always stay inside the row.
             for (int i = 1; i < height - 1; i++)
@@ -3335,12 +3335,12 @@ namespace ClipPastePhoto
 
             // This writes the result back through LockBits, not through EditableBitmap.Bits.
             // Whether the two share memory depends on EditableBitmap.
-            check = bitmap.Bitmap.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, sz),
+            data = bitmap.Bitmap.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, sz),
                 System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
-            System.Runtime.InteropServices.Marshal.Copy(bits, 0, check.Scan0, bits.Length);
+            System.Runtime.InteropServices.Marshal.Copy(bits, 0, data.Scan0, bits.Length);
 
-            bitmap.Bitmap.UnlockBits(check);
+            bitmap.Bitmap.UnlockBits(data);
 
             return true;
         }
@@ -3371,12 +3371,12 @@ namespace ClipPastePhoto
 
             byte[] bits = new byte[(width * height) * 4];
 
-            var check = bitmap.Bitmap.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, sz),
+            var data = bitmap.Bitmap.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, sz),
                         System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
-            System.Runtime.InteropServices.Marshal.Copy(check.Scan0, bits, 0, bits.Length);
+            System.Runtime.InteropServices.Marshal.Copy(data.Scan0, bits, 0, bits.Length);
 
-            bitmap.Bitmap.UnlockBits(check);
+            bitmap.Bitmap.UnlockBits(data);
 
             // This is the same outline detection as BorderSlimming. Here TracePoint writes the
             // Alpha property value instead of restoring alpha 255.
@@ -3432,12 +3432,12 @@ namespace ClipPastePhoto
             // is left as it was, but the method still returns true.
             if (isAlfarized)
             {
-                check = bitmap.Bitmap.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, sz),
+                data = bitmap.Bitmap.LockBits(new System.Drawing.Rectangle(System.Drawing.Point.Empty, sz),
                     System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
-                System.Runtime.InteropServices.Marshal.Copy(bits, 0, check.Scan0, bits.Length);
+                System.Runtime.InteropServices.Marshal.Copy(bits, 0, data.Scan0, bits.Length);
 
-                bitmap.Bitmap.UnlockBits(check);
+                bitmap.Bitmap.UnlockBits(data);
             }
 
             return true;
@@ -3460,7 +3460,7 @@ namespace ClipPastePhoto
             int tempY = y;
 
             //0:Left(Up) to Right(Down)  6:Right(Down) to  Left(Up) 2:Up to down 4:Down to Up
-            const int g_roop_val = 500000000;
+            const int maxSteps = 500000000;
 
             // This traces the outline of an opaque region. startPos is the heading: 0 = down
             // (y+1), 2 = right (x+1), 4 = up (y-1), 6 = left (x-1). After each step, an opaque
@@ -3468,7 +3468,7 @@ namespace ClipPastePhoto
             // keeps the walk on the edge between them. The loop cap of 500,000,000 steps only ends
             // an outline that never returns to its start; reaching it makes the method return
             // false.
-            for (int i = 0; i <= g_roop_val; i++) //To escape an endless loop after 500,000,000 times roop
+            for (int i = 0; i <= maxSteps; i++) //To escape an endless loop after 500,000,000 steps
             {
                 switch (startPos)
                 {
@@ -3534,7 +3534,7 @@ namespace ClipPastePhoto
                     isAlfarized = true;
                 }
 
-                //Must not be after escaping for roop
+                //Must not be after escaping for loop
                 if (tempX == x && tempY == y)
                 {
                     return true;
@@ -3561,11 +3561,11 @@ namespace ClipPastePhoto
             int tempY = y;
 
             //0:Left(Up) to Right(Down)  6:Right(Down) to  Left(Up) 2:Up to down 4:Down to Up
-            bool isColorChanging = false;
-            const int g_roop_val = 500000000;
+            bool isBackAtStart = false;
+            const int maxSteps = 500000000;
 
             int i = 0;
-            for (; i <= g_roop_val; i++)
+            for (; i <= maxSteps; i++)
             {
                 switch (startPos)
                 {
@@ -3621,14 +3621,14 @@ namespace ClipPastePhoto
                 // turned back into visible white-backed dots.
                 if (oldbits[(tempY * width + tempX) * 4 + 3] == 255)
                 {
-                    if (isColorChanging)
+                    if (isBackAtStart)
                     {
                         break;
                     }
 
                     if (tempX == x && tempY == y)
                     {
-                        isColorChanging = true;
+                        isBackAtStart = true;
                     }
 
                     newbits[(tempY * width + tempX) * 4 + 0] = oldbits[(tempY * width + tempX) * 4 + 0];
@@ -3642,8 +3642,8 @@ namespace ClipPastePhoto
                 }
             }
 
-            // i only goes past the cap when the loop ran out without the break at 3369.
-            if (i > g_roop_val)
+            // i only goes past the cap when the loop ran out without the break at the start.
+            if (i > maxSteps)
             {
                 // ！ 始点に戻る前に上限回数に達した
                 return false;
@@ -4038,11 +4038,11 @@ namespace ClipPastePhoto
             public int EndX;
             public int Row;
 
-            public ScanSpan(int s, int e, int cy)
+            public ScanSpan(int startX, int endX, int row)
             {
-                this.StartX = s;
-                this.EndX = e;
-                this.Row = cy;
+                this.StartX = startX;
+                this.EndX = endX;
+                this.Row = row;
             }
         }
 
