@@ -3010,7 +3010,6 @@ namespace ClipPastePhoto
         /// <returns>Bitmap Image</returns>
         public System.Drawing.Bitmap BitmapOrgCopy()
         {
-            int srcIdx = 4;
             width = bitmapOrg.Bitmap.Width;
             height = bitmapOrg.Bitmap.Height;
 
