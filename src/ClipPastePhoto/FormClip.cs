@@ -202,7 +202,7 @@ namespace ClipPastePhoto
 			if (this.brushKind == 1)
 			{
 				// The flood fill result is snapshotted into BitmapBinary first, so
-				// ButtonPreview_Click can roll the fill back.
+				// FloodUndoLabel_Click can roll the fill back.
 				this.floodFiller.Copybitmap2Binary();
 				this.makeBackTransparent = true;
 				// The tolerance control is capped at 255, so the byte cast does not wrap.
@@ -337,8 +337,8 @@ namespace ClipPastePhoto
 			{
 				this.floodFiller.TransColor2White(this.floodFiller.BitmapBackup);
 			}
-			// Checking the gray radio raises ButtonGray_Click, which builds the grayscale scale
-			// image and the initial threshold. So this must come after every copy exists.
+			// Checking the gray radio raises GrayRadio_CheckedChanged, which builds the grayscale
+			// scale image and the initial threshold. So this must come after every copy exists.
 			this.grayRadio.Checked = true;
 			this.UpdatePictureArea();
 		}
@@ -804,7 +804,7 @@ namespace ClipPastePhoto
 			this.undoEditLabel.Enabled = true;
 		}
 
-		private void OnSizeButton1_checked(object sender, EventArgs e)
+		private void BrushSize1Label_Click(object sender, EventArgs e)
 		{
 			// The size buttons react only for the brush states 3 to 8, and only when the size
 			// changes.
@@ -850,7 +850,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnSizeButton16_checked(object sender, EventArgs e)
+		private void BrushSize16Label_Click(object sender, EventArgs e)
 		{
 			if (this.CMD_Kind != 16 && this.brushKind >= 3 && this.brushKind <= 8)
 			{
@@ -894,7 +894,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnSizeButton32_checked(object sender, EventArgs e)
+		private void BrushSize32Label_Click(object sender, EventArgs e)
 		{
 			if (this.CMD_Kind != 32 && this.brushKind >= 3 && this.brushKind <= 8)
 			{
@@ -938,7 +938,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnSizeButton64_checked(object sender, EventArgs e)
+		private void BrushSize64Label_Click(object sender, EventArgs e)
 		{
 			if (this.CMD_Kind != 64 && this.brushKind >= 3 && this.brushKind <= 8)
 			{
@@ -982,7 +982,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ButtonMimic_Click(object sender, EventArgs e)
+		private void SimulationLabel_Click(object sender, EventArgs e)
 		{
 			SetSimulationIcon();
 		}
@@ -1009,7 +1009,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ButtonGray_Click(object sender, EventArgs e)
+		private void GrayRadio_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.grayRadio.Checked && this.brushKind != -1)
 			{
@@ -1021,7 +1021,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ButtonColor_Click(object sender, EventArgs e)
+		private void ColorRadio_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.colorRadio.Checked)
 			{
@@ -1033,7 +1033,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ButtonRed_Click(object sender, EventArgs e)
+		private void RedRadio_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.redRadio.Checked)
 			{
@@ -1045,7 +1045,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ButtonGreen_Click(object sender, EventArgs e)
+		private void GreenRadio_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.greenRadio.Checked)
 			{
@@ -1057,7 +1057,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ButtonBlue_Click(object sender, EventArgs e)
+		private void BlueRadio_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.blueRadio.Checked)
 			{
@@ -1076,7 +1076,7 @@ namespace ClipPastePhoto
 			this.thresholdPanel.Enabled = state;
 		}
 
-		private void OnButtonUndo_Click(object sender, EventArgs e)
+		private void FloodFillLabel_Click(object sender, EventArgs e)
 		{
 			this.AllGestureReset();
 			this.brushKind = 1;
@@ -1107,7 +1107,7 @@ namespace ClipPastePhoto
 			this.originalPicture.ArrowImage = image;
 		}
 
-		private void ButtonPreview_Click(object sender, EventArgs e)
+		private void FloodUndoLabel_Click(object sender, EventArgs e)
 		{
 			if (!this.makeBackTransparent)
 			{
@@ -1139,7 +1139,7 @@ namespace ClipPastePhoto
 			this.makeBackTransparent = false;
 		}
 
-		private void ButtonRecover_Click(object sender, EventArgs e)
+		private void RecoverLabel_Click(object sender, EventArgs e)
 		{
 			// Each click toggles between starting or resuming the worker and pausing it.
 			this.threadGoon = !this.threadGoon;
@@ -1227,7 +1227,7 @@ namespace ClipPastePhoto
 			this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
 		}
 
-		private void OnClipPictureBoxRefleshPointChanged(object sender, EventArgs e)
+		private void RefreshStepNud_ValueChanged(object sender, EventArgs e)
 		{
 			// Step n gives a redraw every 10^n recovered pixels, from 1 (step 0) to 100000 (step
 			// 5). Anything else falls back to 1000.
@@ -1273,7 +1273,7 @@ namespace ClipPastePhoto
 				// before the flood tool is released.
 				if (this.threadAbort || this.threadGoon)
 				{
-					this.ButtonPreview_Click(null, null);
+					this.FloodUndoLabel_Click(null, null);
 				}
 				this.tolerancePanel.Visible = false;
 				this.SelectArrowCursor();
@@ -1450,7 +1450,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnButtonAgain_Click(object sender, EventArgs e)
+		private void UndoEditLabel_Click(object sender, EventArgs e)
 		{
 			if (this.brushKind == 2)
 			{
@@ -1646,14 +1646,14 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnButtonOrg2Tran_Click(object sender, EventArgs e)
+		private void SimulationUndoLabel_Click(object sender, EventArgs e)
 		{
 			this.floodFiller.CopyBitmapBackup2Org();
 			this.originalPicture.PicEditableImage = this.floodFiller.BitmapOrg;
 			this.simulationUndoLabel.Enabled = false;
 		}
 
-		private void CheckBoxOrg_CheckedChanged(object sender, EventArgs e)
+		private void CheckerBackRadio_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.checkerBackRadio.Checked)
 			{
@@ -1668,7 +1668,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnCheckBoxAshi_CheckedChanged(object sender, EventArgs e)
+		private void GrayBackRadio_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.grayBackRadio.Checked)
 			{
@@ -1685,7 +1685,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnCheckBoxAka_CheckedChanged(object sender, EventArgs e)
+		private void RedBackRadio_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.redBackRadio.Checked)
 			{
@@ -1702,7 +1702,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ClipZoomXValueChanged(object sender, EventArgs e)
+		private void ZoomTrackBar_ValueChanged(object sender, EventArgs e)
 		{
 			this.scanValue = this.zoomTrackBar.Value;
 			this.ratioValue = this.GetValue(this.scanValue);
@@ -1765,7 +1765,7 @@ namespace ClipPastePhoto
 			return num;
 		}
 
-		private void ButtonClipZoomDown_Click(object sender, EventArgs e)
+		private void ZoomOutButton_Click(object sender, EventArgs e)
 		{
 			if (this.zoomTrackBar.Value > 0)
 			{
@@ -1773,7 +1773,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ButtonClipZoomUp_Click(object sender, EventArgs e)
+		private void ZoomInButton_Click(object sender, EventArgs e)
 		{
 			// ImageSizeRisk holds the highest zoom that CanShowClipPicture found to fit.
 			if (this.zoomTrackBar.Value < this.ImageSizeRisk)
@@ -1782,7 +1782,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void ClipZoomXEnabled(object sender, EventArgs e)
+		private void ZoomTrackBar_EnabledChanged(object sender, EventArgs e)
 		{
 			if (this.zoomTrackBar.Enabled)
 			{
@@ -1831,11 +1831,11 @@ namespace ClipPastePhoto
 			if (x >= this.srcPictureBoxPos.X && x <= this.srcPictureBoxSize.X && y >= this.srcPictureBoxPos.Y && y <= this.srcPictureBoxSize.Y)
 			{
 				this.mousePoint.Text = StringTable.MousePointPrefix() + x.ToString() + StringTable.MousePointSeparator() + y.ToString() + StringTable.MousePointSuffix();
-				this.SrcPictureBox_OnScroll(null, null);
+				this.EditPicture_Scroll(null, null);
 			}
 		}
 
-		private void OnButtonClipCancel_Click(object sender, EventArgs e)
+		private void LabelFinish_Click(object sender, EventArgs e)
 		{
 			// White is turned back into transparency before BitmapOrg is handed back to the paste
 			// window, and the window then closes.
@@ -1844,7 +1844,7 @@ namespace ClipPastePhoto
 			base.Close();
 		}
 
-		private void OnScaleRecover_Click(object sender, EventArgs e)
+		private void LabelReset_Click(object sender, EventArgs e)
 		{
 			if (this.scaleNextTo == scaleName.FullColor)
 			{
@@ -1863,11 +1863,11 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void FormClosing1(object sender, FormClosingEventArgs e)
+		private void FormClip_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (this.threadAbort || this.threadGoon)
 			{
-				this.ButtonPreview_Click(null, null);
+				this.FloodUndoLabel_Click(null, null);
 			}
 			if (this.clipHint != null && !this.clipHint.IsDisposed)
 			{
@@ -1901,18 +1901,18 @@ namespace ClipPastePhoto
 			this.mouseHook.Uninstall();
 		}
 
-		private void SrcPictureBox_OnScroll(object sender, ScrollEventArgs sea)
+		private void EditPicture_Scroll(object sender, ScrollEventArgs sea)
 		{
 			this.originalPicture.AutoScrollPosition = new Point(-this.editPicture.AutoScrollPosition.X, -this.editPicture.AutoScrollPosition.Y);
 			this.UpdatePictureArea();
 		}
 
-		private void CmbPictureBox_OnScroll(object sender, ScrollEventArgs sea)
+		private void OriginalPicture_Scroll(object sender, ScrollEventArgs sea)
 		{
 			this.editPicture.AutoScrollPosition = new Point(-this.originalPicture.AutoScrollPosition.X, -this.originalPicture.AutoScrollPosition.Y);
 		}
 
-		private void CmbPictureBox_OnMouseDown(object sender, MouseEventArgs me)
+		private void EditPicture_PicMouseDown(object sender, MouseEventArgs me)
 		{
 			// The right button previews the result on the combined pane, whichever tool is active.
 			if (me.Button == MouseButtons.Left && this.brushKind != 0)
@@ -2017,7 +2017,7 @@ namespace ClipPastePhoto
 			return result;
 		}
 
-		private void OnCmbPictureBox_MouseMove(object sender, MouseEventArgs me)
+		private void EditPicture_PicMouseMove(object sender, MouseEventArgs me)
 		{
 			if (this.isMouseDown && me.Button == MouseButtons.Left && (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 7 || this.brushKind == 8) && (me.X >= this.srcPictureBoxPos.X && me.X <= this.srcPictureBoxSize.X && me.Y >= this.srcPictureBoxPos.Y && me.Y <= this.srcPictureBoxSize.Y))
 			{
@@ -2098,7 +2098,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnCmbPictureBox_MouseUp(object sender, MouseEventArgs me)
+		private void EditPicture_PicMouseUp(object sender, MouseEventArgs me)
 		{
 			if (this.isMouseDown && me.Button == MouseButtons.Left && (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 7 || this.brushKind == 8))
 			{
@@ -2146,7 +2146,7 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void CalcMousePosition(object sender, EventArgs e)
+		private void EditPicture_Resize(object sender, EventArgs e)
 		{
 			this.UpdatePictureArea();
 		}
@@ -2193,7 +2193,7 @@ namespace ClipPastePhoto
 			this.srcPictureBoxSize.Y = this.editPicture.PicSize.Height;
 		}
 
-		private void OnCombExec_Click(object sender, EventArgs e)
+		private void BinarizeIcon_Click(object sender, EventArgs e)
 		{
 			this.AllGestureReset();
 			this.brushKind = 9;
@@ -2212,8 +2212,8 @@ namespace ClipPastePhoto
 					{
 						this.ChangeScale4Gray();
 					}
-					// -1 makes ButtonGray_Click ignore the radio change raised by the next line,
-					// so no gesture reset or grayscale rebuild runs here.
+					// -1 makes GrayRadio_CheckedChanged ignore the radio change raised by the next
+					// line, so no gesture reset or grayscale rebuild runs here.
 					this.brushKind = -1;
 					this.grayRadio.Checked = true;
 					this.brushKind = 9;
@@ -2228,7 +2228,7 @@ namespace ClipPastePhoto
 			this.undoEditLabel.Enabled = true;
 		}
 
-		private void OnBtnCombine_Click(object sender, EventArgs e)
+		private void CombineLabel_Click(object sender, EventArgs e)
 		{
 			this.AllGestureReset();
 			this.floodFiller.Alpha = (int)this.alphaNud.Value;
@@ -2246,7 +2246,7 @@ namespace ClipPastePhoto
 				return;
 			}
 			// The progression is 1 to 2 after the first combine and 2 to -1 after a second one.
-			// OnBtnCombCheck_Click moves 2 back to 1 when the combine is undone.
+			// CombineCheckLabel_Click moves 2 back to 1 when the combine is undone.
 			if (this.combState == 1)
 			{
 				this.combState = 2;
@@ -2267,17 +2267,17 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void OnImageWeightNud_ValueChanged(object sender, EventArgs e)
+		private void AlphaNud_ValueChanged(object sender, EventArgs e)
 		{
 			this.floodFiller.Alpha = (int)this.alphaNud.Value;
 		}
 
-		private void OnBtnCombCheck_Click(object sender, EventArgs e)
+		private void CombineCheckLabel_Click(object sender, EventArgs e)
 		{
 			if (this.brushKind == 10)
 			{
 				// Undoing the combine copies back the snapshot taken at the start of
-				// OnBtnCombine_Click.
+				// CombineLabel_Click.
 				this.floodFiller.CopyBinary2bitmap();
 				this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
 				if (this.combState == 2)
@@ -2289,14 +2289,14 @@ namespace ClipPastePhoto
 			}
 		}
 
-		private void NudValueChanged_toleranceV(object sender, ExtendedNumericUpDown.UpDownEventArgs e)
+		private void ToleranceNud_UpDown(object sender, ExtendedNumericUpDown.UpDownEventArgs e)
 		{
 			// The increment is recomputed before the control applies it, so each arrow press lands
 			// on a multiple of 16 or on the 0..255 ends.
 			this.toleranceNud.Increment = this.OneDigitDown(e.IsUp, (int)this.toleranceNud.Value);
 		}
 
-		private void NudValueChanged_probabilityV(object sender, ExtendedNumericUpDown.UpDownEventArgs e)
+		private void ProbabilityNud_UpDown(object sender, ExtendedNumericUpDown.UpDownEventArgs e)
 		{
 			this.probabilityNud.Increment = this.OneDigitDown(e.IsUp, (int)this.probabilityNud.Value);
 		}
@@ -2474,7 +2474,7 @@ namespace ClipPastePhoto
 			this.simulationUndoLabel.Name = StringTable.SimulationUndoLabelName();
 			this.simulationUndoLabel.Size = new System.Drawing.Size(24, 24);
 			this.simulationUndoLabel.TabIndex = 36;
-			this.simulationUndoLabel.Click += new System.EventHandler(this.OnButtonOrg2Tran_Click);
+			this.simulationUndoLabel.Click += new System.EventHandler(this.SimulationUndoLabel_Click);
 			this.simulationLabel.BackColor = System.Drawing.Color.Gainsboro;
 			this.simulationLabel.Font = new System.Drawing.Font(StringTable.FontName(), 7.8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.simulationLabel.ForeColor = System.Drawing.Color.Black;
@@ -2486,7 +2486,7 @@ namespace ClipPastePhoto
 			this.simulationLabel.Size = new System.Drawing.Size(68, 70);
 			this.simulationLabel.TabIndex = 37;
 			this.simulationLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.simulationLabel.Click += new System.EventHandler(this.ButtonMimic_Click);
+			this.simulationLabel.Click += new System.EventHandler(this.SimulationLabel_Click);
 			this.labelReset.BackColor = System.Drawing.Color.Gainsboro;
 			this.labelReset.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.labelReset.Image = (System.Drawing.Image)resources.GetObject(StringTable.LabelResetImage());
@@ -2495,7 +2495,7 @@ namespace ClipPastePhoto
 			this.labelReset.Name = StringTable.LabelResetName();
 			this.labelReset.Size = new System.Drawing.Size(70, 40);
 			this.labelReset.TabIndex = 39;
-			this.labelReset.Click += new System.EventHandler(this.OnScaleRecover_Click);
+			this.labelReset.Click += new System.EventHandler(this.LabelReset_Click);
 			this.labelHint.BackColor = System.Drawing.Color.Gainsboro;
 			this.labelHint.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.labelHint.Image = (System.Drawing.Image)resources.GetObject(StringTable.LabelHintImage());
@@ -2528,7 +2528,7 @@ namespace ClipPastePhoto
 			this.alphaNud.TabIndex = 16;
 			this.alphaNud.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.alphaNud.Value = new decimal(new int[] { 128, 0, 0, 0 });
-			this.alphaNud.ValueChanged += new System.EventHandler(this.OnImageWeightNud_ValueChanged);
+			this.alphaNud.ValueChanged += new System.EventHandler(this.AlphaNud_ValueChanged);
 			this.alphaLabel.ForeColor = System.Drawing.Color.White;
 			this.alphaLabel.Location = new System.Drawing.Point(-2, 0);
 			this.alphaLabel.Name = StringTable.AlphaLabelName();
@@ -2542,13 +2542,13 @@ namespace ClipPastePhoto
 			this.combineCheckLabel.Name = StringTable.CombineCheckLabelName();
 			this.combineCheckLabel.Size = new System.Drawing.Size(24, 20);
 			this.combineCheckLabel.TabIndex = 37;
-			this.combineCheckLabel.Click += new System.EventHandler(this.OnBtnCombCheck_Click);
+			this.combineCheckLabel.Click += new System.EventHandler(this.CombineCheckLabel_Click);
 			this.combineLabel.Image = (System.Drawing.Image)resources.GetObject(StringTable.CombineLabelImage());
 			this.combineLabel.Location = new System.Drawing.Point(6, 48);
 			this.combineLabel.Name = StringTable.CombineLabelName();
 			this.combineLabel.Size = new System.Drawing.Size(60, 42);
 			this.combineLabel.TabIndex = 0;
-			this.combineLabel.Click += new System.EventHandler(this.OnBtnCombine_Click);
+			this.combineLabel.Click += new System.EventHandler(this.CombineLabel_Click);
 			this.fullColorCheck.AutoSize = true;
 			this.fullColorCheck.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.fullColorCheck.ForeColor = System.Drawing.Color.White;
@@ -2571,7 +2571,7 @@ namespace ClipPastePhoto
 			this.labelFinish.TabIndex = 37;
 			this.labelFinish.Text = StringTable.LabelFinishText();
 			this.labelFinish.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.labelFinish.Click += new System.EventHandler(this.OnButtonClipCancel_Click);
+			this.labelFinish.Click += new System.EventHandler(this.LabelFinish_Click);
 			this.groupBoxBack.BackColor = System.Drawing.Color.Transparent;
 			this.groupBoxBack.Controls.Add(this.redBackRadio);
 			this.groupBoxBack.Controls.Add(this.grayBackRadio);
@@ -2594,7 +2594,7 @@ namespace ClipPastePhoto
 			this.redBackRadio.TabIndex = 2;
 			this.redBackRadio.Text = StringTable.RedBackRadioText();
 			this.redBackRadio.UseVisualStyleBackColor = false;
-			this.redBackRadio.CheckedChanged += new System.EventHandler(this.OnCheckBoxAka_CheckedChanged);
+			this.redBackRadio.CheckedChanged += new System.EventHandler(this.RedBackRadio_CheckedChanged);
 			this.grayBackRadio.BackColor = System.Drawing.Color.DarkGray;
 			this.grayBackRadio.Location = new System.Drawing.Point(4, 43);
 			this.grayBackRadio.Margin = new System.Windows.Forms.Padding(2);
@@ -2603,7 +2603,7 @@ namespace ClipPastePhoto
 			this.grayBackRadio.TabIndex = 1;
 			this.grayBackRadio.Text = StringTable.GrayBackRadioText();
 			this.grayBackRadio.UseVisualStyleBackColor = false;
-			this.grayBackRadio.CheckedChanged += new System.EventHandler(this.OnCheckBoxAshi_CheckedChanged);
+			this.grayBackRadio.CheckedChanged += new System.EventHandler(this.GrayBackRadio_CheckedChanged);
 			this.checkerBackRadio.BackColor = System.Drawing.Color.Transparent;
 			this.checkerBackRadio.BackgroundImage = (System.Drawing.Image)resources.GetObject(StringTable.CheckerBackRadioImage());
 			this.checkerBackRadio.Checked = true;
@@ -2615,7 +2615,7 @@ namespace ClipPastePhoto
 			this.checkerBackRadio.TabIndex = 0;
 			this.checkerBackRadio.TabStop = true;
 			this.checkerBackRadio.UseVisualStyleBackColor = false;
-			this.checkerBackRadio.CheckedChanged += new System.EventHandler(this.CheckBoxOrg_CheckedChanged);
+			this.checkerBackRadio.CheckedChanged += new System.EventHandler(this.CheckerBackRadio_CheckedChanged);
 			this.thresholdPanel.BackColor = System.Drawing.Color.Transparent;
 			this.thresholdPanel.Controls.Add(this.thresholdCaptionLabel);
 			this.thresholdPanel.Controls.Add(this.thresholdNextStepButton);
@@ -2724,7 +2724,7 @@ namespace ClipPastePhoto
 			this.toleranceNud.Size = new System.Drawing.Size(50, 23);
 			this.toleranceNud.TabIndex = 16;
 			this.toleranceNud.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.toleranceNud.UpDown += new ExtendedNumericUpDown.UpDownEventHandler(this.NudValueChanged_toleranceV);
+			this.toleranceNud.UpDown += new ExtendedNumericUpDown.UpDownEventHandler(this.ToleranceNud_UpDown);
 			this.refreshStepLabel.AutoSize = true;
 			this.refreshStepLabel.Font = new System.Drawing.Font(StringTable.FontName(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.refreshStepLabel.Location = new System.Drawing.Point(78, 46);
@@ -2740,7 +2740,7 @@ namespace ClipPastePhoto
 			this.refreshStepNud.TabIndex = 12;
 			this.refreshStepNud.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.refreshStepNud.Value = new decimal(new int[] { 3, 0, 0, 0 });
-			this.refreshStepNud.ValueChanged += new System.EventHandler(this.OnClipPictureBoxRefleshPointChanged);
+			this.refreshStepNud.ValueChanged += new System.EventHandler(this.RefreshStepNud_ValueChanged);
 			this.recoverLabel.Enabled = false;
 			this.recoverLabel.Image = (System.Drawing.Image)resources.GetObject(StringTable.RecoverLabelImage());
 			this.recoverLabel.Location = new System.Drawing.Point(122, 58);
@@ -2748,7 +2748,7 @@ namespace ClipPastePhoto
 			this.recoverLabel.Name = StringTable.RecoverLabelName();
 			this.recoverLabel.Size = new System.Drawing.Size(24, 24);
 			this.recoverLabel.TabIndex = 11;
-			this.recoverLabel.Click += new System.EventHandler(this.ButtonRecover_Click);
+			this.recoverLabel.Click += new System.EventHandler(this.RecoverLabel_Click);
 			this.floodUndoLabel.Enabled = false;
 			this.floodUndoLabel.Image = (System.Drawing.Image)resources.GetObject(StringTable.FloodUndoLabelImage());
 			this.floodUndoLabel.Location = new System.Drawing.Point(122, 15);
@@ -2756,7 +2756,7 @@ namespace ClipPastePhoto
 			this.floodUndoLabel.Name = StringTable.FloodUndoLabelName();
 			this.floodUndoLabel.Size = new System.Drawing.Size(24, 24);
 			this.floodUndoLabel.TabIndex = 10;
-			this.floodUndoLabel.Click += new System.EventHandler(this.ButtonPreview_Click);
+			this.floodUndoLabel.Click += new System.EventHandler(this.FloodUndoLabel_Click);
 			this.floodFillLabel.BackColor = System.Drawing.Color.Gainsboro;
 			this.floodFillLabel.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.floodFillLabel.ForeColor = System.Drawing.Color.Black;
@@ -2768,7 +2768,7 @@ namespace ClipPastePhoto
 			this.floodFillLabel.Size = new System.Drawing.Size(68, 44);
 			this.floodFillLabel.TabIndex = 0;
 			this.floodFillLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			this.floodFillLabel.Click += new System.EventHandler(this.OnButtonUndo_Click);
+			this.floodFillLabel.Click += new System.EventHandler(this.FloodFillLabel_Click);
 			this.groupBoxScaleStep2.Controls.Add(this.blueRadio);
 			this.groupBoxScaleStep2.Controls.Add(this.greenRadio);
 			this.groupBoxScaleStep2.Controls.Add(this.redRadio);
@@ -2793,7 +2793,7 @@ namespace ClipPastePhoto
 			this.blueRadio.TabIndex = 4;
 			this.blueRadio.Text = StringTable.BlueRadioText();
 			this.blueRadio.UseVisualStyleBackColor = false;
-			this.blueRadio.CheckedChanged += new System.EventHandler(this.ButtonBlue_Click);
+			this.blueRadio.CheckedChanged += new System.EventHandler(this.BlueRadio_CheckedChanged);
 			this.greenRadio.AutoSize = true;
 			this.greenRadio.BackColor = System.Drawing.Color.Transparent;
 			this.greenRadio.Location = new System.Drawing.Point(70, 37);
@@ -2803,7 +2803,7 @@ namespace ClipPastePhoto
 			this.greenRadio.TabIndex = 3;
 			this.greenRadio.Text = StringTable.GreenRadioText();
 			this.greenRadio.UseVisualStyleBackColor = false;
-			this.greenRadio.CheckedChanged += new System.EventHandler(this.ButtonGreen_Click);
+			this.greenRadio.CheckedChanged += new System.EventHandler(this.GreenRadio_CheckedChanged);
 			this.redRadio.AutoSize = true;
 			this.redRadio.BackColor = System.Drawing.Color.Transparent;
 			this.redRadio.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
@@ -2814,7 +2814,7 @@ namespace ClipPastePhoto
 			this.redRadio.TabIndex = 2;
 			this.redRadio.Text = StringTable.RedRadioText();
 			this.redRadio.UseVisualStyleBackColor = false;
-			this.redRadio.CheckedChanged += new System.EventHandler(this.ButtonRed_Click);
+			this.redRadio.CheckedChanged += new System.EventHandler(this.RedRadio_CheckedChanged);
 			this.colorRadio.AutoSize = true;
 			this.colorRadio.BackColor = System.Drawing.Color.Transparent;
 			this.colorRadio.Location = new System.Drawing.Point(10, 23);
@@ -2824,7 +2824,7 @@ namespace ClipPastePhoto
 			this.colorRadio.TabIndex = 1;
 			this.colorRadio.Text = StringTable.ColorRadioText();
 			this.colorRadio.UseVisualStyleBackColor = false;
-			this.colorRadio.CheckedChanged += new System.EventHandler(this.ButtonColor_Click);
+			this.colorRadio.CheckedChanged += new System.EventHandler(this.ColorRadio_CheckedChanged);
 			this.grayRadio.AutoSize = true;
 			this.grayRadio.BackColor = System.Drawing.Color.Transparent;
 			this.grayRadio.Location = new System.Drawing.Point(8, 45);
@@ -2834,7 +2834,7 @@ namespace ClipPastePhoto
 			this.grayRadio.TabIndex = 0;
 			this.grayRadio.Text = StringTable.GrayRadioText();
 			this.grayRadio.UseVisualStyleBackColor = false;
-			this.grayRadio.CheckedChanged += new System.EventHandler(this.ButtonGray_Click);
+			this.grayRadio.CheckedChanged += new System.EventHandler(this.GrayRadio_CheckedChanged);
 			this.groupBoxTransparent.BackColor = System.Drawing.Color.Transparent;
 			this.groupBoxTransparent.Controls.Add(this.probabilityPanel);
 			this.groupBoxTransparent.Controls.Add(this.borderIcon);
@@ -2880,7 +2880,7 @@ namespace ClipPastePhoto
 			this.probabilityNud.Size = new System.Drawing.Size(50, 23);
 			this.probabilityNud.TabIndex = 42;
 			this.probabilityNud.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.probabilityNud.UpDown += new ExtendedNumericUpDown.UpDownEventHandler(this.NudValueChanged_probabilityV);
+			this.probabilityNud.UpDown += new ExtendedNumericUpDown.UpDownEventHandler(this.ProbabilityNud_UpDown);
 			this.borderIcon.BackColor = System.Drawing.Color.Gainsboro;
 			this.borderIcon.Image = (System.Drawing.Image)resources.GetObject(StringTable.BorderIconImage());
 			this.borderIcon.Location = new System.Drawing.Point(6, 22);
@@ -2897,7 +2897,7 @@ namespace ClipPastePhoto
 			this.binarizeIcon.Name = StringTable.BinarizeIconName();
 			this.binarizeIcon.Size = new System.Drawing.Size(60, 38);
 			this.binarizeIcon.TabIndex = 40;
-			this.binarizeIcon.Click += new System.EventHandler(this.OnCombExec_Click);
+			this.binarizeIcon.Click += new System.EventHandler(this.BinarizeIcon_Click);
 			this.colorPickerCheck.AutoSize = true;
 			this.colorPickerCheck.BackColor = System.Drawing.Color.Transparent;
 			this.colorPickerCheck.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
@@ -2969,7 +2969,7 @@ namespace ClipPastePhoto
 			this.undoEditLabel.Name = StringTable.UndoEditLabelName();
 			this.undoEditLabel.Size = new System.Drawing.Size(24, 24);
 			this.undoEditLabel.TabIndex = 9;
-			this.undoEditLabel.Click += new System.EventHandler(this.OnButtonAgain_Click);
+			this.undoEditLabel.Click += new System.EventHandler(this.UndoEditLabel_Click);
 			this.sameColorIcon.BackColor = System.Drawing.Color.White;
 			this.sameColorIcon.Image = Assets.IconSameColor();
 			this.sameColorIcon.Location = new System.Drawing.Point(70, 56);
@@ -3005,7 +3005,7 @@ namespace ClipPastePhoto
 			this.brushSize64Label.Name = StringTable.BrushSize64LabelName();
 			this.brushSize64Label.Size = new System.Drawing.Size(66, 66);
 			this.brushSize64Label.TabIndex = 9;
-			this.brushSize64Label.Click += new System.EventHandler(this.OnSizeButton64_checked);
+			this.brushSize64Label.Click += new System.EventHandler(this.BrushSize64Label_Click);
 			this.brushSize1Label.BackColor = System.Drawing.Color.Transparent;
 			this.brushSize1Label.Image = Assets.IconSize1Off();
 			this.brushSize1Label.Location = new System.Drawing.Point(0, 30);
@@ -3013,7 +3013,7 @@ namespace ClipPastePhoto
 			this.brushSize1Label.Name = StringTable.BrushSize1LabelName();
 			this.brushSize1Label.Size = new System.Drawing.Size(26, 26);
 			this.brushSize1Label.TabIndex = 8;
-			this.brushSize1Label.Click += new System.EventHandler(this.OnSizeButton1_checked);
+			this.brushSize1Label.Click += new System.EventHandler(this.BrushSize1Label_Click);
 			this.brushSize16Label.BackColor = System.Drawing.Color.Transparent;
 			this.brushSize16Label.Image = Assets.IconSize16Off();
 			this.brushSize16Label.Location = new System.Drawing.Point(30, 25);
@@ -3021,7 +3021,7 @@ namespace ClipPastePhoto
 			this.brushSize16Label.Name = StringTable.BrushSize16LabelName();
 			this.brushSize16Label.Size = new System.Drawing.Size(40, 40);
 			this.brushSize16Label.TabIndex = 4;
-			this.brushSize16Label.Click += new System.EventHandler(this.OnSizeButton16_checked);
+			this.brushSize16Label.Click += new System.EventHandler(this.BrushSize16Label_Click);
 			this.brushSize32Label.BackColor = System.Drawing.Color.Transparent;
 			this.brushSize32Label.Image = Assets.IconSize32On();
 			this.brushSize32Label.Location = new System.Drawing.Point(74, 25);
@@ -3029,7 +3029,7 @@ namespace ClipPastePhoto
 			this.brushSize32Label.Name = StringTable.BrushSize32LabelName();
 			this.brushSize32Label.Size = new System.Drawing.Size(40, 40);
 			this.brushSize32Label.TabIndex = 6;
-			this.brushSize32Label.Click += new System.EventHandler(this.OnSizeButton32_checked);
+			this.brushSize32Label.Click += new System.EventHandler(this.BrushSize32Label_Click);
 			this.statusStrip1.AutoSize = false;
 			this.statusStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
 			this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.mousePoint, this.statusLabel2 });
@@ -3064,8 +3064,8 @@ namespace ClipPastePhoto
 			this.zoomTrackBar.Size = new System.Drawing.Size(93, 22);
 			this.zoomTrackBar.TabIndex = 10;
 			this.zoomTrackBar.Value = 3;
-			this.zoomTrackBar.ValueChanged += new System.EventHandler(this.ClipZoomXValueChanged);
-			this.zoomTrackBar.EnabledChanged += new System.EventHandler(this.ClipZoomXEnabled);
+			this.zoomTrackBar.ValueChanged += new System.EventHandler(this.ZoomTrackBar_ValueChanged);
+			this.zoomTrackBar.EnabledChanged += new System.EventHandler(this.ZoomTrackBar_EnabledChanged);
 			this.zoomPanel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			this.zoomPanel.BackColor = System.Drawing.SystemColors.Control;
 			this.zoomPanel.Controls.Add(this.zoomTrackBar);
@@ -3086,7 +3086,7 @@ namespace ClipPastePhoto
 			this.zoomInButton.Size = new System.Drawing.Size(20, 20);
 			this.zoomInButton.TabIndex = 5;
 			this.zoomInButton.UseVisualStyleBackColor = true;
-			this.zoomInButton.Click += new System.EventHandler(this.ButtonClipZoomUp_Click);
+			this.zoomInButton.Click += new System.EventHandler(this.ZoomInButton_Click);
 			this.zoomOutButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			this.zoomOutButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
 			this.zoomOutButton.Image = (System.Drawing.Image)resources.GetObject(StringTable.ZoomOutButtonImage());
@@ -3096,7 +3096,7 @@ namespace ClipPastePhoto
 			this.zoomOutButton.Size = new System.Drawing.Size(20, 20);
 			this.zoomOutButton.TabIndex = 4;
 			this.zoomOutButton.UseVisualStyleBackColor = true;
-			this.zoomOutButton.Click += new System.EventHandler(this.ButtonClipZoomDown_Click);
+			this.zoomOutButton.Click += new System.EventHandler(this.ZoomOutButton_Click);
 			this.labelZoom.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 			this.labelZoom.AutoSize = true;
 			this.labelZoom.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
@@ -3126,7 +3126,7 @@ namespace ClipPastePhoto
 			this.originalPicture.PicVisible = true;
 			this.originalPicture.Size = new System.Drawing.Size(133, 131);
 			this.originalPicture.TabIndex = 15;
-			this.originalPicture.Scroll += new System.Windows.Forms.ScrollEventHandler(this.CmbPictureBox_OnScroll);
+			this.originalPicture.Scroll += new System.Windows.Forms.ScrollEventHandler(this.OriginalPicture_Scroll);
 			this.editPicture.ArrowImage = (System.Drawing.Image)resources.GetObject(StringTable.EditPictureArrowImage());
 			this.editPicture.ArrowLocation = new System.Drawing.Point(37, 52);
 			this.editPicture.ArrowSize = new System.Drawing.Size(20, 20);
@@ -3147,11 +3147,11 @@ namespace ClipPastePhoto
 			this.editPicture.PicVisible = true;
 			this.editPicture.Size = new System.Drawing.Size(135, 131);
 			this.editPicture.TabIndex = 14;
-			this.editPicture.PicMouseDown += new ClipPicture.PicMouseEventHandler(this.CmbPictureBox_OnMouseDown);
-			this.editPicture.PicMouseMove += new ClipPicture.PicMouseEventHandler(this.OnCmbPictureBox_MouseMove);
-			this.editPicture.PicMouseUp += new ClipPicture.PicMouseEventHandler(this.OnCmbPictureBox_MouseUp);
-			this.editPicture.Scroll += new System.Windows.Forms.ScrollEventHandler(this.SrcPictureBox_OnScroll);
-			this.editPicture.Resize += new System.EventHandler(this.CalcMousePosition);
+			this.editPicture.PicMouseDown += new ClipPicture.PicMouseEventHandler(this.EditPicture_PicMouseDown);
+			this.editPicture.PicMouseMove += new ClipPicture.PicMouseEventHandler(this.EditPicture_PicMouseMove);
+			this.editPicture.PicMouseUp += new ClipPicture.PicMouseEventHandler(this.EditPicture_PicMouseUp);
+			this.editPicture.Scroll += new System.Windows.Forms.ScrollEventHandler(this.EditPicture_Scroll);
+			this.editPicture.Resize += new System.EventHandler(this.EditPicture_Resize);
 			this.tolerancePanel.BackColor = System.Drawing.Color.Transparent;
 			this.tolerancePanel.Controls.Add(this.toleranceNud);
 			this.tolerancePanel.Controls.Add(this.toleranceLabel);
@@ -3189,7 +3189,7 @@ namespace ClipPastePhoto
 			base.Name = StringTable.ClipFormName();
 			base.Tag = StringTable.ClipFormTag();
 			base.Text = StringTable.ClipFormText();
-			base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormClosing1);
+			base.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormClip_FormClosing);
 			base.Load += new System.EventHandler(this.FormClip_Load);
 			base.Resize += new System.EventHandler(this.FormClip_Resize);
 			this.panelButton.ResumeLayout(false);
