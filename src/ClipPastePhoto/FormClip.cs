@@ -22,23 +22,23 @@ namespace ClipPastePhoto
 		private const int InitialScrollMargin = 5;
 		private const int InitialScrollMarginY = 15;
 		private const int MaxPictureSize = 32767;
-		private int scanValueBefore;
-		private int scanValueButton;
+		private int thresholdValue;
+		private int thresholdBeforeBinarize;
 		private int brushKind;
 		private bool canFill;
-		private bool makeBackTransparent;
-		private scaleName scaleNextTo;
-		private scaleName scaleBefore;
+		private bool floodFillApplied;
+		private scaleName currentScale;
+		private scaleName scaleBeforeBinarize;
 		public ClipHint clipHint;
 		private bool isMouseDown;
-		private Point mouseDown;
-		private volatile bool threadAbort;
+		private Point lastStrokePoint;
+		private volatile bool recoverPaused;
 		private int combState;
 		private bool hasTransparentPixel;
 		private MouseHook mouseHook;
 		private FormPaste callForm;
-		private bool threadGoon;
-		private Thread threadClipFill;
+		private bool recoverRunning;
+		private Thread recoverThread;
 		private int recoverIndex;
 		private IContainer components;
 		private Panel panelButton;
@@ -49,7 +49,7 @@ namespace ClipPastePhoto
 		private Label brushSize16Label;
 		internal Panel thresholdPanel;
 		private SaveFileDialog saveFileDialog1;
-		private GroupBox groupBoxScaleStep2;
+		private GroupBox groupBoxScale;
 		private RadioButton greenRadio;
 		private RadioButton redRadio;
 		private RadioButton colorRadio;
@@ -116,16 +116,16 @@ namespace ClipPastePhoto
 		private Panel tolerancePanel;
 		private Label toleranceLabel;
 		private Panel alphaPanel;
-		private Point srcPictureBoxPos = Point.Empty;
-		private Point srcPictureBoxSize = Point.Empty;
-		private Point movePoint = Point.Empty;
-		private int CMD_Kind = 32;
-		private Color DotColor = Color.Empty;
-		private float ratioValue = 1f;
-		private int scanValue = 3;
-		private int ImageSizeRisk = 10;
+		private Point visibleAreaMin = Point.Empty;
+		private Point visibleAreaMax = Point.Empty;
+		private Point clickPoint = Point.Empty;
+		private int brushSize = 32;
+		private Color pickedColor = Color.Empty;
+		private float zoomRatio = 1f;
+		private int zoomLevel = 3;
+		private int maxZoomLevel = 10;
 		private List<int> transIndexes = new List<int>();
-		private int ClipPictureBoxRefleshScanPoints = 1000;
+		private int recoverRedrawInterval = 1000;
 
 		public FormClip(FormPaste _fPaste)
 		{
@@ -170,7 +170,7 @@ namespace ClipPastePhoto
 			this.mouseHook.Install();
 			if (FormPaste.ShowPointer)
 			{
-				this.SetPointerSizeLabel(StringTable.PointerArrow());
+				this.SetArrowImage(StringTable.PointerArrow());
 				this.originalPicture.ArrowVisible = true;
 				return;
 			}
@@ -193,8 +193,8 @@ namespace ClipPastePhoto
 
 		public void TransparentFill()
 		{
-			// movePoint must already be in image pixels and inside the bitmap, or GetPixel throws.
-			this.DotColor = this.floodFiller.Bitmap.Bitmap.GetPixel(this.movePoint.X, this.movePoint.Y);
+			// clickPoint must already be in image pixels and inside the bitmap, or GetPixel throws.
+			this.pickedColor = this.floodFiller.Bitmap.Bitmap.GetPixel(this.clickPoint.X, this.clickPoint.Y);
 			if (this.brushKind == 0)
 			{
 				return;
@@ -204,12 +204,12 @@ namespace ClipPastePhoto
 				// The flood fill result is snapshotted into BitmapBinary first, so
 				// FloodUndoLabel_Click can roll the fill back.
 				this.floodFiller.Copybitmap2Binary();
-				this.makeBackTransparent = true;
+				this.floodFillApplied = true;
 				// The tolerance control is capped at 255, so the byte cast does not wrap.
-				this.floodFiller.FloodFill(this.movePoint, (byte)this.toleranceNud.Value);
+				this.floodFiller.FloodFill(this.clickPoint, (byte)this.toleranceNud.Value);
 				this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
 				this.floodUndoLabel.Enabled = true;
-				this.threadAbort = false;
+				this.recoverPaused = false;
 				this.recoverLabel.Enabled = true;
 				this.SetSimulationGroup(true);
 				this.restoreIcon.Enabled = true;
@@ -229,7 +229,7 @@ namespace ClipPastePhoto
 					this.brushHintLabel.Visible = true;
 					// A transparent pixel has no usable colour, so the tool stays in picking mode
 					// and shows the error hint.
-					if (this.DotColor.A == 0)
+					if (this.pickedColor.A == 0)
 					{
 						this.brushHintLabel.ForeColor = Color.Red;
 						this.brushHintLabel.Text = StringTable.Trans2OrgErrorText();
@@ -242,7 +242,7 @@ namespace ClipPastePhoto
 					// (3). Mouse down, move and up act only in the painting state.
 					this.brushKind = 3;
 					this.sameColorIcon.Image = bitmap;
-					this.sameColorIcon.BackColor = this.DotColor;
+					this.sameColorIcon.BackColor = this.pickedColor;
 					this.undoEditLabel.Enabled = true;
 				}
 				else if (this.brushKind == 5)
@@ -251,12 +251,12 @@ namespace ClipPastePhoto
 					// 5 to 6.
 					this.brushKind = 6;
 					this.eraserIcon.Image = bitmap;
-					this.eraserIcon.BackColor = this.DotColor;
+					this.eraserIcon.BackColor = this.pickedColor;
 					this.brushHintLabel.Text = StringTable.FillColorInAreaText();
 					this.brushHintLabel.Visible = true;
 					this.exceptColorPanel.Visible = true;
 				}
-				this.panelBrushParams.BackColor = this.DotColor;
+				this.panelBrushParams.BackColor = this.pickedColor;
 				this.panelBrushParams.Enabled = true;
 				this.SetBrushCursor();
 			}
@@ -278,27 +278,27 @@ namespace ClipPastePhoto
 				MessageBox.Show(StringTable.OutOfMemory(), StringTable.ClipFormText(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
 			}
-			this.ImageSizeRisk = 10;
+			this.maxZoomLevel = 10;
 			// This picks the highest zoom level whose scaled long side still fits in
 			// MaxPictureSize, and uses it as the zoom track bar maximum. For example, a 5000 px
 			// side fails at level 10 (40000) and level 9 (35000), then passes at level 8 (30000).
 			// The image is refused only when even level 3 (1x) does not fit.
-			while (this.ImageSizeRisk >= 3)
+			while (this.maxZoomLevel >= 3)
 			{
-				float num2 = this.GetValue(this.ImageSizeRisk);
+				float num2 = this.GetZoomRatio(this.maxZoomLevel);
 				if ((int)(Math.Max(bmp.Width, bmp.Height) * num2) <= MaxPictureSize)
 				{
-					this.zoomTrackBar.Maximum = this.ImageSizeRisk;
+					this.zoomTrackBar.Maximum = this.maxZoomLevel;
 					break;
 				}
 				// Level 3 is 100%. Zoom-out levels are never tried here, so an image that does not
 				// fit at 1x is rejected.
-				if (this.ImageSizeRisk == 3)
+				if (this.maxZoomLevel == 3)
 				{
 					MessageBox.Show(StringTable.CannotPictureSizeOver(), StringTable.TitleImageSize(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return false;
 				}
-				this.ImageSizeRisk--;
+				this.maxZoomLevel--;
 			}
 			return true;
 		}
@@ -307,12 +307,12 @@ namespace ClipPastePhoto
 		{
 			// hasTransparentPixel is only ever set to true, never cleared. The transparent areas
 			// are turned white in the Org, Binary and Backup copies, but not in Bitmap or Scale.
-			if (this.GBitmap2TransparentPixel(bmp).A == 0)
+			if (this.FindTransparentPixel(bmp).A == 0)
 			{
 				this.hasTransparentPixel = true;
 			}
-			this.FillReadyColor();
-			// FillReadyColor runs before the bitmaps are built, because it reads
+			this.InitForGray();
+			// InitForGray runs before the bitmaps are built, because it reads
 			// hasTransparentPixel to enable the restore tool.
 			this.floodFiller.BitmapOrg = new EditableBitmap(bmp, PixelFormat.Format32bppArgb);
 			if (this.hasTransparentPixel)
@@ -345,7 +345,7 @@ namespace ClipPastePhoto
 
 		public void ShowClipPictureFullColor(Bitmap bmp)
 		{
-			if (this.GBitmap2TransparentPixel(bmp).A == 0)
+			if (this.FindTransparentPixel(bmp).A == 0)
 			{
 				this.hasTransparentPixel = true;
 			}
@@ -404,7 +404,7 @@ namespace ClipPastePhoto
 			this.probabilityPanel.Visible = false;
 		}
 
-		private void FillReadyColor()
+		private void InitForGray()
 		{
 			this.borderIcon.Enabled = false;
 			this.colorRangeNud.Value = FormPaste.InitColRange;
@@ -432,7 +432,7 @@ namespace ClipPastePhoto
 		/// This returns the first fully transparent pixel found. Otherwise it returns opaque White,
 		/// so callers only need to test A == 0.
 		/// </summary>
-		private Color GBitmap2TransparentPixel(Bitmap bitmap)
+		private Color FindTransparentPixel(Bitmap bitmap)
 		{
 			int width = bitmap.Width;
 			int height = bitmap.Height;
@@ -569,13 +569,13 @@ namespace ClipPastePhoto
 		private void MakeGrayScale()
 		{
 			this.floodFiller.GrayScale2Bitmap();
-			this.scanValueBefore = this.floodFiller.GetThreshold255();
+			this.thresholdValue = this.floodFiller.GetThreshold255();
 			// The track bar raises ValueChanged only when the value differs. The handler is called
 			// directly when the new threshold equals the current one, so the image is still
 			// rebuilt.
-			if (this.thresholdTrackBar.Value != this.scanValueBefore)
+			if (this.thresholdTrackBar.Value != this.thresholdValue)
 			{
-				this.thresholdTrackBar.Value = this.scanValueBefore;
+				this.thresholdTrackBar.Value = this.thresholdValue;
 				return;
 			}
 			this.ThresholdTrackBar_ValueChanged(null, null);
@@ -632,12 +632,12 @@ namespace ClipPastePhoto
 
 		private void ThresholdTrackBar_ValueChanged(object sender, EventArgs e)
 		{
-			this.scanValueBefore = this.thresholdTrackBar.Value;
-			this.labelThValue.Text = this.scanValueBefore.ToString();
+			this.thresholdValue = this.thresholdTrackBar.Value;
+			this.labelThValue.Text = this.thresholdValue.ToString();
 			this.labelThValue.Refresh();
 			// The threshold is applied to the scale image and the result is shown straight away.
 			// Every ValueChanged rebuilds the whole bitmap.
-			this.floodFiller.ThresholdFromScale(this.scanValueBefore);
+			this.floodFiller.ThresholdFromScale(this.thresholdValue);
 			this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
 		}
 
@@ -652,7 +652,7 @@ namespace ClipPastePhoto
 			}
 			if (FormPaste.ShowPointer)
 			{
-				this.SetPointerSizeLabel(StringTable.PointerPicker());
+				this.SetArrowImage(StringTable.PointerPicker());
 			}
 			manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.IconClick2Trans());
 			if (manifestResourceStream == null)
@@ -689,7 +689,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerPicker());
+					this.SetArrowImage(StringTable.PointerPicker());
 				}
 				manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.IconClick2Trans());
 				if (manifestResourceStream == null)
@@ -742,7 +742,7 @@ namespace ClipPastePhoto
 				this.EnterFullColorMode();
 				this.floodFiller.Copy2EditableBitmap(this.floodFiller.BitmapOrg.Bitmap);
 				this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
-				this.scaleNextTo = scaleName.FullColor;
+				this.currentScale = scaleName.FullColor;
 				this.undoEditLabel.Enabled = false;
 				this.probabilityPanel.Visible = false;
 			}
@@ -751,7 +751,7 @@ namespace ClipPastePhoto
 		private void FullColorCheck_Click(object sender, EventArgs e)
 		{
 			// A click can only turn full colour on. It is left by choosing a scale radio, which
-			// clears the check through ChangeScale4Gray.
+			// clears the check through LeaveFullColorMode.
 			if (!this.fullColorCheck.Checked)
 			{
 				this.fullColorCheck.CheckState = CheckState.Checked;
@@ -772,7 +772,7 @@ namespace ClipPastePhoto
 
 		private void ResetCheckBoxChecked()
 		{
-			switch (this.scaleNextTo)
+			switch (this.currentScale)
 			{
 			default:
 				return;
@@ -808,9 +808,9 @@ namespace ClipPastePhoto
 		{
 			// The size buttons react only for the brush states 3 to 8, and only when the size
 			// changes.
-			if (this.CMD_Kind != 1 && this.brushKind >= 3 && this.brushKind <= 8)
+			if (this.brushSize != 1 && this.brushKind >= 3 && this.brushKind <= 8)
 			{
-				this.CMD_Kind = 1;
+				this.brushSize = 1;
 				Bitmap image;
 				Stream manifestResourceStream;
 				using (MemoryStream ms = new MemoryStream(Assets.CursorSize1()))
@@ -819,7 +819,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize1());
+					this.SetArrowImage(StringTable.PointerSize1());
 				}
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				image = null;
@@ -852,9 +852,9 @@ namespace ClipPastePhoto
 
 		private void BrushSize16Label_Click(object sender, EventArgs e)
 		{
-			if (this.CMD_Kind != 16 && this.brushKind >= 3 && this.brushKind <= 8)
+			if (this.brushSize != 16 && this.brushKind >= 3 && this.brushKind <= 8)
 			{
-				this.CMD_Kind = 16;
+				this.brushSize = 16;
 				Bitmap image;
 				Stream manifestResourceStream;
 				using (MemoryStream ms = new MemoryStream(Assets.CursorSize16()))
@@ -863,7 +863,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize16());
+					this.SetArrowImage(StringTable.PointerSize16());
 				}
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				image = null;
@@ -896,9 +896,9 @@ namespace ClipPastePhoto
 
 		private void BrushSize32Label_Click(object sender, EventArgs e)
 		{
-			if (this.CMD_Kind != 32 && this.brushKind >= 3 && this.brushKind <= 8)
+			if (this.brushSize != 32 && this.brushKind >= 3 && this.brushKind <= 8)
 			{
-				this.CMD_Kind = 32;
+				this.brushSize = 32;
 				Bitmap image;
 				Stream manifestResourceStream;
 				using (MemoryStream ms = new MemoryStream(Assets.CursorSize32()))
@@ -907,7 +907,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize32());
+					this.SetArrowImage(StringTable.PointerSize32());
 				}
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				image = null;
@@ -940,9 +940,9 @@ namespace ClipPastePhoto
 
 		private void BrushSize64Label_Click(object sender, EventArgs e)
 		{
-			if (this.CMD_Kind != 64 && this.brushKind >= 3 && this.brushKind <= 8)
+			if (this.brushSize != 64 && this.brushKind >= 3 && this.brushKind <= 8)
 			{
-				this.CMD_Kind = 64;
+				this.brushSize = 64;
 				Bitmap image;
 				Stream manifestResourceStream;
 				using (MemoryStream ms = new MemoryStream(Assets.CursorSize64()))
@@ -951,7 +951,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize64());
+					this.SetArrowImage(StringTable.PointerSize64());
 				}
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				image = null;
@@ -984,10 +984,10 @@ namespace ClipPastePhoto
 
 		private void SimulationLabel_Click(object sender, EventArgs e)
 		{
-			SetSimulationIcon();
+			ShowSimulation();
 		}
 
-		private void SetSimulationIcon()
+		private void ShowSimulation()
 		{
 			this.simulationUndoLabel.Enabled = true;
 			// BitmapOrg is backed up before the transparency preview overwrites it, and the
@@ -997,9 +997,9 @@ namespace ClipPastePhoto
 			this.originalPicture.PicEditableImage = this.floodFiller.BitmapOrg;
 		}
 
-		private void ChangeScale4Gray()
+		private void LeaveFullColorMode()
 		{
-			if (this.scaleNextTo == scaleName.FullColor)
+			if (this.currentScale == scaleName.FullColor)
 			{
 				this.fullColorCheck.Checked = false;
 				this.thresholdPanel.Enabled = true;
@@ -1014,9 +1014,9 @@ namespace ClipPastePhoto
 			if (this.grayRadio.Checked && this.brushKind != -1)
 			{
 				this.AllGestureReset();
-				this.ChangeScale4Gray();
-				this.scaleNextTo = scaleName.Gray;
-				this.floodFiller.MonoColorOrg2Scale(this.scaleNextTo);
+				this.LeaveFullColorMode();
+				this.currentScale = scaleName.Gray;
+				this.floodFiller.MonoColorOrg2Scale(this.currentScale);
 				this.MakeGrayScale();
 			}
 		}
@@ -1026,9 +1026,9 @@ namespace ClipPastePhoto
 			if (this.colorRadio.Checked)
 			{
 				this.AllGestureReset();
-				this.ChangeScale4Gray();
-				this.scaleNextTo = scaleName.Color;
-				this.floodFiller.MonoColorOrg2Scale(this.scaleNextTo);
+				this.LeaveFullColorMode();
+				this.currentScale = scaleName.Color;
+				this.floodFiller.MonoColorOrg2Scale(this.currentScale);
 				this.MakeGrayScale();
 			}
 		}
@@ -1038,9 +1038,9 @@ namespace ClipPastePhoto
 			if (this.redRadio.Checked)
 			{
 				this.AllGestureReset();
-				this.ChangeScale4Gray();
-				this.scaleNextTo = scaleName.Red;
-				this.floodFiller.MonoColorOrg2Scale(this.scaleNextTo);
+				this.LeaveFullColorMode();
+				this.currentScale = scaleName.Red;
+				this.floodFiller.MonoColorOrg2Scale(this.currentScale);
 				this.MakeGrayScale();
 			}
 		}
@@ -1050,9 +1050,9 @@ namespace ClipPastePhoto
 			if (this.greenRadio.Checked)
 			{
 				this.AllGestureReset();
-				this.ChangeScale4Gray();
-				this.scaleNextTo = scaleName.Green;
-				this.floodFiller.MonoColorOrg2Scale(this.scaleNextTo);
+				this.LeaveFullColorMode();
+				this.currentScale = scaleName.Green;
+				this.floodFiller.MonoColorOrg2Scale(this.currentScale);
 				this.MakeGrayScale();
 			}
 		}
@@ -1062,9 +1062,9 @@ namespace ClipPastePhoto
 			if (this.blueRadio.Checked)
 			{
 				this.AllGestureReset();
-				this.ChangeScale4Gray();
-				this.scaleNextTo = scaleName.Blue;
-				this.floodFiller.MonoColorOrg2Scale(this.scaleNextTo);
+				this.LeaveFullColorMode();
+				this.currentScale = scaleName.Blue;
+				this.floodFiller.MonoColorOrg2Scale(this.currentScale);
 				this.MakeGrayScale();
 			}
 		}
@@ -1083,14 +1083,14 @@ namespace ClipPastePhoto
 			this.editPicture.PicCursor = Cursors.Cross;
 			if (FormPaste.ShowPointer)
 			{
-				this.SetPointerSizeLabel(StringTable.PointerCross());
+				this.SetArrowImage(StringTable.PointerCross());
 			}
 			this.floodUndoLabel.Enabled = true;
 			this.tolerancePanel.Visible = true;
 			this.floodFillLabel.BackColor = Color.LemonChiffon;
 		}
 
-		private void SetPointerSizeLabel(string icon)
+		private void SetArrowImage(string icon)
 		{
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
 			Bitmap image = null;
@@ -1109,23 +1109,23 @@ namespace ClipPastePhoto
 
 		private void FloodUndoLabel_Click(object sender, EventArgs e)
 		{
-			if (!this.makeBackTransparent)
+			if (!this.floodFillApplied)
 			{
 				this.AllGestureReset();
 				this.floodUndoLabel.Enabled = false;
 				return;
 			}
-			if (this.threadClipFill != null)
+			if (this.recoverThread != null)
 			{
 				// Any running recovery is stopped before the binary snapshot is copied back over
 				// Bitmap.
-				this.threadClipFill.Abort();
+				this.recoverThread.Abort();
 			}
-			this.threadGoon = false;
+			this.recoverRunning = false;
 			// Restarting is reset to the beginning of the pixel list, so a later recovery does not
 			// resume part-way.
 			this.recoverIndex = 0;
-			this.threadAbort = false;
+			this.recoverPaused = false;
 			Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.IconRecoverStart());
 			if (manifestResourceStream == null)
 			{
@@ -1136,14 +1136,14 @@ namespace ClipPastePhoto
 			this.floodFiller.Copy2EditableBitmap(this.floodFiller.BitmapBinary.Bitmap);
 			this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
 			this.recoverLabel.Enabled = false;
-			this.makeBackTransparent = false;
+			this.floodFillApplied = false;
 		}
 
 		private void RecoverLabel_Click(object sender, EventArgs e)
 		{
 			// Each click toggles between starting or resuming the worker and pausing it.
-			this.threadGoon = !this.threadGoon;
-			if (this.threadGoon)
+			this.recoverRunning = !this.recoverRunning;
+			if (this.recoverRunning)
 			{
 				Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.IconRecoverPause());
 				if (manifestResourceStream == null)
@@ -1152,10 +1152,10 @@ namespace ClipPastePhoto
 				}
 				Bitmap image = new Bitmap(manifestResourceStream);
 				this.recoverLabel.Image = image;
-				this.threadAbort = false;
-				this.threadClipFill = new Thread(new ThreadStart(this.FillTransparent));
-				this.threadClipFill.IsBackground = true;
-				this.threadClipFill.Start();
+				this.recoverPaused = false;
+				this.recoverThread = new Thread(new ThreadStart(this.FillTransparent));
+				this.recoverThread.IsBackground = true;
+				this.recoverThread.Start();
 				return;
 			}
 			else
@@ -1167,15 +1167,15 @@ namespace ClipPastePhoto
 				}
 				Bitmap image2 = new Bitmap(manifestResourceStream);
 				this.recoverLabel.Image = image2;
-				this.threadAbort = true;
+				this.recoverPaused = true;
 				return;
 			}
 		}
 
 		private void FillTransparent()
 		{
-			FormClip.RefreshDelegate invokePictRefresh = new FormClip.RefreshDelegate(this.PictureBoxReflesh);
-			FormClip.CompleteDelegate invokeAfterFill = new FormClip.CompleteDelegate(this.SetButtonRecover);
+			FormClip.RefreshDelegate invokePictRefresh = new FormClip.RefreshDelegate(this.RefreshEditPicture);
+			FormClip.CompleteDelegate invokeAfterFill = new FormClip.CompleteDelegate(this.DisableRecoverLabel);
 			List<int> bmpTransIndex = this.floodFiller.bmpTransIndex;
 			int index;
 			// The loop resumes from recoverIndex, so a paused recovery continues where it stopped.
@@ -1184,18 +1184,18 @@ namespace ClipPastePhoto
 				// This runs on the worker thread. Each listed pixel has its alpha byte set to 255,
 				// which makes it opaque again.
 				Application.DoEvents();
-				// threadAbort is volatile because the UI thread sets it to pause this loop.
-				if (this.threadAbort)
+				// recoverPaused is volatile because the UI thread sets it to pause this loop.
+				if (this.recoverPaused)
 				{
 					this.recoverIndex = index;
-					this.threadClipFill.Abort();
+					this.recoverThread.Abort();
 					return;
 				}
 				int bitIndex = bmpTransIndex[index];
 				this.floodFiller.Bitmap.Bits[bitIndex] = 255;
-				// The view is redrawn every ClipPictureBoxRefleshScanPoints pixels and on the last
+				// The view is redrawn every recoverRedrawInterval pixels and on the last
 				// one. Invoke runs the redraw on the UI thread.
-				if (index % this.ClipPictureBoxRefleshScanPoints == 0 || index == bmpTransIndex.Count - 1)
+				if (index % this.recoverRedrawInterval == 0 || index == bmpTransIndex.Count - 1)
 				{
 					base.Invoke(invokePictRefresh);
 				}
@@ -1203,9 +1203,9 @@ namespace ClipPastePhoto
 			// The end of the run goes to the UI thread, which owns the label and the flags.
 			base.Invoke(new FormClip.CompleteDelegate(delegate
 			{
-				this.threadGoon = false;
+				this.recoverRunning = false;
 				this.recoverIndex = 0;
-				this.threadAbort = false;
+				this.recoverPaused = false;
 				Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.IconRecoverStart());
 				if (manifestResourceStream == null)
 				{
@@ -1217,12 +1217,12 @@ namespace ClipPastePhoto
 			}));
 		}
 
-		private void SetButtonRecover()
+		private void DisableRecoverLabel()
 		{
 			this.recoverLabel.Enabled = false;
 		}
 
-		private void PictureBoxReflesh()
+		private void RefreshEditPicture()
 		{
 			this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
 		}
@@ -1234,25 +1234,25 @@ namespace ClipPastePhoto
 			switch ((int)this.refreshStepNud.Value)
 			{
 			case 0:
-				this.ClipPictureBoxRefleshScanPoints = 1;
+				this.recoverRedrawInterval = 1;
 				return;
 			case 1:
-				this.ClipPictureBoxRefleshScanPoints = 10;
+				this.recoverRedrawInterval = 10;
 				return;
 			case 2:
-				this.ClipPictureBoxRefleshScanPoints = 100;
+				this.recoverRedrawInterval = 100;
 				return;
 			case 3:
-				this.ClipPictureBoxRefleshScanPoints = 1000;
+				this.recoverRedrawInterval = 1000;
 				return;
 			case 4:
-				this.ClipPictureBoxRefleshScanPoints = 10000;
+				this.recoverRedrawInterval = 10000;
 				return;
 			case 5:
-				this.ClipPictureBoxRefleshScanPoints = 100000;
+				this.recoverRedrawInterval = 100000;
 				return;
 			default:
-				this.ClipPictureBoxRefleshScanPoints = 1000;
+				this.recoverRedrawInterval = 1000;
 				return;
 			}
 		}
@@ -1271,14 +1271,14 @@ namespace ClipPastePhoto
 			{
 				// A recovery that is running or paused is stopped, and the fill is rolled back,
 				// before the flood tool is released.
-				if (this.threadAbort || this.threadGoon)
+				if (this.recoverPaused || this.recoverRunning)
 				{
 					this.FloodUndoLabel_Click(null, null);
 				}
 				this.tolerancePanel.Visible = false;
 				this.SelectArrowCursor();
 				this.floodFillLabel.BackColor = Color.Gainsboro;
-				this.makeBackTransparent = false;
+				this.floodFillApplied = false;
 				this.floodUndoLabel.Enabled = false;
 				this.recoverLabel.Enabled = false;
 			}
@@ -1386,7 +1386,7 @@ namespace ClipPastePhoto
 		private void SetBrushCursor()
 		{
 			// Any unknown size falls back to the 32 px cursor.
-			switch (this.CMD_Kind)
+			switch (this.brushSize)
 			{
 			case 1:
 				using (MemoryStream ms = new MemoryStream(Assets.CursorSize1()))
@@ -1395,7 +1395,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize1());
+					this.SetArrowImage(StringTable.PointerSize1());
 				}
 				break;
 			case 16:
@@ -1405,7 +1405,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize16());
+					this.SetArrowImage(StringTable.PointerSize16());
 				}
 				break;
 			case 32:
@@ -1415,7 +1415,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize32());
+					this.SetArrowImage(StringTable.PointerSize32());
 				}
 				break;
 			case 64:
@@ -1425,7 +1425,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize64());
+					this.SetArrowImage(StringTable.PointerSize64());
 				}
 				break;
 			default:
@@ -1435,7 +1435,7 @@ namespace ClipPastePhoto
 				}
 				if (FormPaste.ShowPointer)
 				{
-					this.SetPointerSizeLabel(StringTable.PointerSize32());
+					this.SetArrowImage(StringTable.PointerSize32());
 				}
 				break;
 			}
@@ -1446,7 +1446,7 @@ namespace ClipPastePhoto
 			this.editPicture.PicCursor = Cursors.Default;
 			if (FormPaste.ShowPointer)
 			{
-				this.SetPointerSizeLabel(StringTable.PointerArrow());
+				this.SetArrowImage(StringTable.PointerArrow());
 			}
 		}
 
@@ -1578,10 +1578,10 @@ namespace ClipPastePhoto
 			}
 			else if (this.brushKind == 9)
 			{
-				if (this.scaleBefore == scaleName.FullColor)
+				if (this.scaleBeforeBinarize == scaleName.FullColor)
 				{
 					this.EnterFullColorMode();
-					this.scaleNextTo = this.scaleBefore;
+					this.currentScale = this.scaleBeforeBinarize;
 					// -1 makes FullColorCheck_CheckedChanged skip its reset and reload. That keeps
 					// the binarized edit, which CopyBinary2bitmap below then restores. brushKind
 					// is set back to 9 straight after.
@@ -1595,7 +1595,7 @@ namespace ClipPastePhoto
 				{
 					// Setting the saved threshold rebuilds the binarized image through
 					// ValueChanged.
-					this.thresholdTrackBar.Value = this.scanValueButton;
+					this.thresholdTrackBar.Value = this.thresholdBeforeBinarize;
 				}
 				this.binarizeIcon.Enabled = true;
 				this.brushKind = 0;
@@ -1704,18 +1704,18 @@ namespace ClipPastePhoto
 
 		private void ZoomTrackBar_ValueChanged(object sender, EventArgs e)
 		{
-			this.scanValue = this.zoomTrackBar.Value;
-			this.ratioValue = this.GetValue(this.scanValue);
+			this.zoomLevel = this.zoomTrackBar.Value;
+			this.zoomRatio = this.GetZoomRatio(this.zoomLevel);
 			// Both panes use the same zoomed size, taken from the working bitmap, so their scroll
 			// positions stay in step.
-			Size size = new Size((int)(this.floodFiller.Bitmap.Bitmap.Width * this.ratioValue), (int)(this.floodFiller.Bitmap.Bitmap.Height * this.ratioValue));
+			Size size = new Size((int)(this.floodFiller.Bitmap.Bitmap.Width * this.zoomRatio), (int)(this.floodFiller.Bitmap.Bitmap.Height * this.zoomRatio));
 			this.originalPicture.PicSize = size;
 			this.originalPicture.PicEditableImage = this.floodFiller.BitmapOrg;
 			this.originalPicture.AutoScrollPosition = new Point(-this.originalPicture.AutoScrollPosition.X, -this.originalPicture.AutoScrollPosition.Y);
 			this.editPicture.PicSize = size;
 			this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
 			this.editPicture.AutoScrollPosition = new Point(-this.originalPicture.AutoScrollPosition.X, -this.originalPicture.AutoScrollPosition.Y);
-			this.labelZoomPer.Text = (this.ratioValue * 100f).ToString() + StringTable.PercentSuffix();
+			this.labelZoomPer.Text = (this.zoomRatio * 100f).ToString() + StringTable.PercentSuffix();
 			this.UpdatePictureArea();
 		}
 
@@ -1723,7 +1723,7 @@ namespace ClipPastePhoto
 		/// This maps track bar levels to zoom factors: 0..2 give 1/8, 1/4 and 1/2, 3 gives 1x, and
 		/// 4..10 give 2x to 8x. Any other value gives 1x.
 		/// </summary>
-		private float GetValue(int inValue)
+		private float GetZoomRatio(int inValue)
 		{
 			float num = 1f;
 			switch (inValue)
@@ -1775,8 +1775,8 @@ namespace ClipPastePhoto
 
 		private void ZoomInButton_Click(object sender, EventArgs e)
 		{
-			// ImageSizeRisk holds the highest zoom that CanShowClipPicture found to fit.
-			if (this.zoomTrackBar.Value < this.ImageSizeRisk)
+			// maxZoomLevel holds the highest zoom that CanShowClipPicture found to fit.
+			if (this.zoomTrackBar.Value < this.maxZoomLevel)
 			{
 				this.zoomTrackBar.Value++;
 			}
@@ -1828,7 +1828,7 @@ namespace ClipPastePhoto
 			this.originalPicture.ArrowLocation = new Point(arrowX, arrowY);
 			// Only points inside the visible image area update the status text, using the same
 			// bounds as the mouse handlers.
-			if (x >= this.srcPictureBoxPos.X && x <= this.srcPictureBoxSize.X && y >= this.srcPictureBoxPos.Y && y <= this.srcPictureBoxSize.Y)
+			if (x >= this.visibleAreaMin.X && x <= this.visibleAreaMax.X && y >= this.visibleAreaMin.Y && y <= this.visibleAreaMax.Y)
 			{
 				this.mousePoint.Text = StringTable.MousePointPrefix() + x.ToString() + StringTable.MousePointSeparator() + y.ToString() + StringTable.MousePointSuffix();
 				this.EditPicture_Scroll(null, null);
@@ -1846,7 +1846,7 @@ namespace ClipPastePhoto
 
 		private void LabelReset_Click(object sender, EventArgs e)
 		{
-			if (this.scaleNextTo == scaleName.FullColor)
+			if (this.currentScale == scaleName.FullColor)
 			{
 				if (this.brushKind >= 4 && this.brushKind <= 8)
 				{
@@ -1857,7 +1857,7 @@ namespace ClipPastePhoto
 			}
 			else if (this.brushKind >= 0 && this.brushKind <= 7)
 			{
-				this.floodFiller.MonoColorBitmap2Bitmap(this.floodFiller.BitmapOrg, this.scaleNextTo);
+				this.floodFiller.MonoColorBitmap2Bitmap(this.floodFiller.BitmapOrg, this.currentScale);
 				this.floodFiller.CopyBitmap2Scale();
 				this.MakeGrayScale();
 			}
@@ -1865,7 +1865,7 @@ namespace ClipPastePhoto
 
 		private void FormClip_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if (this.threadAbort || this.threadGoon)
+			if (this.recoverPaused || this.recoverRunning)
 			{
 				this.FloodUndoLabel_Click(null, null);
 			}
@@ -1917,7 +1917,7 @@ namespace ClipPastePhoto
 			// The right button previews the result on the combined pane, whichever tool is active.
 			if (me.Button == MouseButtons.Left && this.brushKind != 0)
 			{
-				if (me.X >= this.srcPictureBoxPos.X && me.X <= this.srcPictureBoxSize.X && me.Y >= this.srcPictureBoxPos.Y && me.Y <= this.srcPictureBoxSize.Y)
+				if (me.X >= this.visibleAreaMin.X && me.X <= this.visibleAreaMax.X && me.Y >= this.visibleAreaMin.Y && me.Y <= this.visibleAreaMax.Y)
 				{
 					if (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 7 || this.brushKind == 8)
 					{
@@ -1925,12 +1925,12 @@ namespace ClipPastePhoto
 						{
 							// combState 1 marks that an outline exists and must be slimmed before
 							// the next combine.
-							this.mouseDown = this.AdjustPointOnImageEdge(me.X, me.Y);
+							this.lastStrokePoint = this.AdjustPointOnImageEdge(me.X, me.Y);
 							this.combState = 1;
 						}
 						else
 						{
-							this.mouseDown = new Point(me.X, me.Y);
+							this.lastStrokePoint = new Point(me.X, me.Y);
 						}
 						this.isMouseDown = true;
 						// The snapshot is taken before any drawing, so undo returns to the state
@@ -1954,7 +1954,7 @@ namespace ClipPastePhoto
 						// Mouse coordinates are in zoomed display pixels and are divided by the
 						// zoom ratio to get image pixels. For example, at 200% a display x of 100
 						// is image pixel 50.
-						this.movePoint = new Point((int)(me.X / this.ratioValue), (int)(me.Y / this.ratioValue));
+						this.clickPoint = new Point((int)(me.X / this.zoomRatio), (int)(me.Y / this.zoomRatio));
 						this.TransparentFill();
 						this.isMouseDown = false;
 						return;
@@ -1963,7 +1963,7 @@ namespace ClipPastePhoto
 			}
 			else if (me.Button == MouseButtons.Right && this.brushKind != 0)
 			{
-				this.SetSimulationIcon();
+				this.ShowSimulation();
 			}
 		}
 
@@ -1974,9 +1974,9 @@ namespace ClipPastePhoto
 			// With Ctrl held, a press within 16 px of an image edge (8 px for brushes of 16 or
 			// less) snaps to the nearest edge. For example, with a 200 px wide image at 100%, x =
 			// 195 is 4 from the right edge and becomes 199.
-			if ((Control.ModifierKeys & Keys.Control) == Keys.Control && this.CMD_Kind != 0)
+			if ((Control.ModifierKeys & Keys.Control) == Keys.Control && this.brushSize != 0)
 			{
-				if (this.CMD_Kind > 16)
+				if (this.brushSize > 16)
 				{
 					num = 16;
 				}
@@ -1986,8 +1986,8 @@ namespace ClipPastePhoto
 				}
 				// Edges are measured in display pixels, matching x and y, which have not been
 				// divided by the ratio yet.
-				int num2 = (int)((this.floodFiller.Bitmap.Bitmap.Width - 1) * this.ratioValue);
-				int num3 = (int)((this.floodFiller.Bitmap.Bitmap.Height - 1) * this.ratioValue);
+				int num2 = (int)((this.floodFiller.Bitmap.Bitmap.Width - 1) * this.zoomRatio);
+				int num3 = (int)((this.floodFiller.Bitmap.Bitmap.Height - 1) * this.zoomRatio);
 				int num4 = x;
 				int num5 = num2 - x;
 				int num6 = y;
@@ -2019,29 +2019,29 @@ namespace ClipPastePhoto
 
 		private void EditPicture_PicMouseMove(object sender, MouseEventArgs me)
 		{
-			if (this.isMouseDown && me.Button == MouseButtons.Left && (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 7 || this.brushKind == 8) && (me.X >= this.srcPictureBoxPos.X && me.X <= this.srcPictureBoxSize.X && me.Y >= this.srcPictureBoxPos.Y && me.Y <= this.srcPictureBoxSize.Y))
+			if (this.isMouseDown && me.Button == MouseButtons.Left && (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 7 || this.brushKind == 8) && (me.X >= this.visibleAreaMin.X && me.X <= this.visibleAreaMax.X && me.Y >= this.visibleAreaMin.Y && me.Y <= this.visibleAreaMax.Y))
 			{
-				Point point = new Point((int)(this.mouseDown.X / this.ratioValue), (int)(this.mouseDown.Y / this.ratioValue));
-				Point point2 = new Point((int)(me.X / this.ratioValue), (int)(me.Y / this.ratioValue));
+				Point point = new Point((int)(this.lastStrokePoint.X / this.zoomRatio), (int)(this.lastStrokePoint.Y / this.zoomRatio));
+				Point point2 = new Point((int)(me.X / this.zoomRatio), (int)(me.Y / this.zoomRatio));
 				// The brush width is converted to image pixels the same way. A 32 brush at 200%
 				// covers 16 image pixels, and at 12.5% it covers 256.
-				int num = (int)(this.CMD_Kind / this.ratioValue);
+				int num = (int)(this.brushSize / this.zoomRatio);
 				if (this.brushKind == 3)
 				{
-					if (this.CMD_Kind == 1)
+					if (this.brushSize == 1)
 					{
-						this.floodFiller.DrawTransparentLine(this.floodFiller.BitmapScale, this.DotColor, point, point2, (byte)this.probabilityNud.Value);
-						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, this.DotColor, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.BitmapScale, this.pickedColor, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, this.pickedColor, point, point2, (byte)this.probabilityNud.Value);
 					}
 					else
 					{
-						this.floodFiller.ColorTransparent(this.floodFiller.BitmapScale, this.DotColor, num, point, point2, (byte)this.probabilityNud.Value);
-						this.floodFiller.ColorTransparent(this.floodFiller.Bitmap, this.DotColor, num, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.ColorTransparent(this.floodFiller.BitmapScale, this.pickedColor, num, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.ColorTransparent(this.floodFiller.Bitmap, this.pickedColor, num, point, point2, (byte)this.probabilityNud.Value);
 					}
 				}
 				else if (this.brushKind == 4)
 				{
-					if (this.CMD_Kind == 1)
+					if (this.brushSize == 1)
 					{
 						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, Color.Empty, point, point2, (byte)this.probabilityNud.Value);
 					}
@@ -2053,18 +2053,18 @@ namespace ClipPastePhoto
 				else if (this.brushKind == 6)
 				{
 					double num2 = (double)this.colorRangeNud.Value;
-					if (this.CMD_Kind == 1)
+					if (this.brushSize == 1)
 					{
-						this.floodFiller.DrawExceptTransLine(this.DotColor, point, point2, num2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawExceptTransLine(this.pickedColor, point, point2, num2, (byte)this.probabilityNud.Value);
 					}
 					else
 					{
-						this.floodFiller.TransparentExceptColor(this.DotColor, num, point, point2, num2, (byte)this.probabilityNud.Value);
+						this.floodFiller.TransparentExceptColor(this.pickedColor, num, point, point2, num2, (byte)this.probabilityNud.Value);
 					}
 				}
 				else if (this.brushKind == 7)
 				{
-					if (this.CMD_Kind == 1)
+					if (this.brushSize == 1)
 					{
 						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.Bitmap, point, point2);
 						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.BitmapOrg, point, point2);
@@ -2078,7 +2078,7 @@ namespace ClipPastePhoto
 				}
 				else if (this.brushKind == 8)
 				{
-					if (this.CMD_Kind == 1)
+					if (this.brushSize == 1)
 					{
 						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, Color.Empty, point, point2, 0);
 					}
@@ -2088,9 +2088,9 @@ namespace ClipPastePhoto
 					}
 				}
 				this.editPicture.PicEditableImage = this.floodFiller.Bitmap;
-				// mouseDown keeps display coordinates, so the next move draws a segment starting
-				// where this one ended.
-				this.mouseDown = me.Location;
+				// lastStrokePoint keeps display coordinates, so the next move draws a segment
+				// starting where this one ended.
+				this.lastStrokePoint = me.Location;
 				if (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 8)
 				{
 					this.binarizeIcon.Enabled = true;
@@ -2102,15 +2102,15 @@ namespace ClipPastePhoto
 		{
 			if (this.isMouseDown && me.Button == MouseButtons.Left && (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 7 || this.brushKind == 8))
 			{
-				Point point = new Point((int)(this.mouseDown.X / this.ratioValue), (int)(this.mouseDown.Y / this.ratioValue));
-				Point point2 = new Point((int)(me.X / this.ratioValue), (int)(me.Y / this.ratioValue));
+				Point point = new Point((int)(this.lastStrokePoint.X / this.zoomRatio), (int)(this.lastStrokePoint.Y / this.zoomRatio));
+				Point point2 = new Point((int)(me.X / this.zoomRatio), (int)(me.Y / this.zoomRatio));
 				// A click with no drag and the 1 px brush raises no move event, so a single dot is
 				// drawn here instead.
-				if (me.Location == this.mouseDown && this.CMD_Kind == 1)
+				if (me.Location == this.lastStrokePoint && this.brushSize == 1)
 				{
 					if (this.brushKind == 3)
 					{
-						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, this.DotColor, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, this.pickedColor, point, point2, (byte)this.probabilityNud.Value);
 					}
 					else if (this.brushKind == 4 || this.brushKind == 8)
 					{
@@ -2127,9 +2127,9 @@ namespace ClipPastePhoto
 				// For the outline tool with a wide brush, the final segment is committed with the
 				// last flag set, then holes are patched. The before and after border lists are
 				// cleared so the next stroke starts empty.
-				if (this.brushKind == 8 && this.CMD_Kind != 1)
+				if (this.brushKind == 8 && this.brushSize != 1)
 				{
-					int num = (int)(this.CMD_Kind / this.ratioValue);
+					int num = (int)(this.brushSize / this.zoomRatio);
 					this.floodFiller.MakeBorder(num, point, point2, true);
 					this.floodFiller.RepairDotHole();
 					this.editPicture.PicRefresh();
@@ -2157,19 +2157,19 @@ namespace ClipPastePhoto
 			{
 				// 5 and 15 are the PicLocation offsets set in FormClip_Load. The picture starts
 				// that far inside the scroll area, so the scroll offset is reduced by them.
-				this.srcPictureBoxPos.X = -this.editPicture.AutoScrollPosition.X >= 5 ? -this.editPicture.AutoScrollPosition.X - 5 : 0;
+				this.visibleAreaMin.X = -this.editPicture.AutoScrollPosition.X >= 5 ? -this.editPicture.AutoScrollPosition.X - 5 : 0;
 			}
 			else
 			{
-				this.srcPictureBoxPos.X = 0;
+				this.visibleAreaMin.X = 0;
 			}
 			if (this.editPicture.VerticalScroll.Visible)
 			{
-				this.srcPictureBoxPos.Y = -this.editPicture.AutoScrollPosition.Y >= 15 ? -this.editPicture.AutoScrollPosition.Y - 15 : 0;
+				this.visibleAreaMin.Y = -this.editPicture.AutoScrollPosition.Y >= 15 ? -this.editPicture.AutoScrollPosition.Y - 15 : 0;
 			}
 			else
 			{
-				this.srcPictureBoxPos.Y = 0;
+				this.visibleAreaMin.Y = 0;
 			}
 			// A temporary VScrollBar is built only to read the system scroll bar width.
 			int scrollBarWidth = new VScrollBar().Width;
@@ -2178,19 +2178,19 @@ namespace ClipPastePhoto
 				// The visible right limit is capped at the image width, so the hit test never
 				// reaches past the image.
 				int right = this.editPicture.Width - scrollBarWidth - 5 - this.editPicture.AutoScrollPosition.X;
-				this.srcPictureBoxSize.X = right > this.editPicture.PicSize.Width ? this.editPicture.PicSize.Width : right;
+				this.visibleAreaMax.X = right > this.editPicture.PicSize.Width ? this.editPicture.PicSize.Width : right;
 			}
 			else
 			{
-				this.srcPictureBoxSize.X = this.editPicture.PicSize.Width;
+				this.visibleAreaMax.X = this.editPicture.PicSize.Width;
 			}
 			if (this.editPicture.HorizontalScroll.Visible)
 			{
 				int bottom = this.editPicture.Height - scrollBarWidth - 15 - this.editPicture.AutoScrollPosition.Y;
-				this.srcPictureBoxSize.Y = bottom > this.editPicture.PicSize.Height ? this.editPicture.PicSize.Height : bottom;
+				this.visibleAreaMax.Y = bottom > this.editPicture.PicSize.Height ? this.editPicture.PicSize.Height : bottom;
 				return;
 			}
-			this.srcPictureBoxSize.Y = this.editPicture.PicSize.Height;
+			this.visibleAreaMax.Y = this.editPicture.PicSize.Height;
 		}
 
 		private void BinarizeIcon_Click(object sender, EventArgs e)
@@ -2199,25 +2199,25 @@ namespace ClipPastePhoto
 			this.brushKind = 9;
 			// The threshold and the scale are saved here, so undo with brushKind 9 can return to
 			// them.
-			this.scanValueButton = this.scanValueBefore;
-			this.scaleBefore = this.scaleNextTo;
-			if (this.scaleNextTo == scaleName.FullColor)
+			this.thresholdBeforeBinarize = this.thresholdValue;
+			this.scaleBeforeBinarize = this.currentScale;
+			if (this.currentScale == scaleName.FullColor)
 			{
 				// In full colour, the edited bitmap is snapshotted before switching to gray, so
 				// undo can copy it back.
 				this.floodFiller.Copybitmap2Binary();
-				if (this.scaleNextTo != scaleName.Gray)
+				if (this.currentScale != scaleName.Gray)
 				{
-					if (this.scaleNextTo == scaleName.FullColor)
+					if (this.currentScale == scaleName.FullColor)
 					{
-						this.ChangeScale4Gray();
+						this.LeaveFullColorMode();
 					}
 					// -1 makes GrayRadio_CheckedChanged ignore the radio change raised by the next
 					// line, so no gesture reset or grayscale rebuild runs here.
 					this.brushKind = -1;
 					this.grayRadio.Checked = true;
 					this.brushKind = 9;
-					this.scaleNextTo = scaleName.Gray;
+					this.currentScale = scaleName.Gray;
 				}
 				this.floodFiller.MonoColorOrg2Scale(scaleName.Gray);
 			}
@@ -2293,16 +2293,16 @@ namespace ClipPastePhoto
 		{
 			// The increment is recomputed before the control applies it, so each arrow press lands
 			// on a multiple of 16 or on the 0..255 ends.
-			this.toleranceNud.Increment = this.OneDigitDown(e.IsUp, (int)this.toleranceNud.Value);
+			this.toleranceNud.Increment = this.StepToMultipleOf16(e.IsUp, (int)this.toleranceNud.Value);
 		}
 
 		private void ProbabilityNud_UpDown(object sender, ExtendedNumericUpDown.UpDownEventArgs e)
 		{
-			this.probabilityNud.Increment = this.OneDigitDown(e.IsUp, (int)this.probabilityNud.Value);
+			this.probabilityNud.Increment = this.StepToMultipleOf16(e.IsUp, (int)this.probabilityNud.Value);
 		}
 
 		// Distance from the value to the next multiple of 16 (up) or to the previous one (down), within 0..255.
-		private int OneDigitDown(bool RButtonProcess, int x)
+		private int StepToMultipleOf16(bool RButtonProcess, int x)
 		{
 			int result = 0;
 			if (RButtonProcess)
@@ -2373,7 +2373,7 @@ namespace ClipPastePhoto
 			this.recoverLabel = new System.Windows.Forms.Label();
 			this.floodUndoLabel = new System.Windows.Forms.Label();
 			this.floodFillLabel = new System.Windows.Forms.Label();
-			this.groupBoxScaleStep2 = new System.Windows.Forms.GroupBox();
+			this.groupBoxScale = new System.Windows.Forms.GroupBox();
 			this.blueRadio = new System.Windows.Forms.RadioButton();
 			this.greenRadio = new System.Windows.Forms.RadioButton();
 			this.redRadio = new System.Windows.Forms.RadioButton();
@@ -2425,7 +2425,7 @@ namespace ClipPastePhoto
 			this.groupBoxFloodFill.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)this.toleranceNud).BeginInit();
 			((System.ComponentModel.ISupportInitialize)this.refreshStepNud).BeginInit();
-			this.groupBoxScaleStep2.SuspendLayout();
+			this.groupBoxScale.SuspendLayout();
 			this.groupBoxTransparent.SuspendLayout();
 			this.probabilityPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)this.probabilityNud).BeginInit();
@@ -2451,7 +2451,7 @@ namespace ClipPastePhoto
 			this.panelButton.Controls.Add(this.groupBoxBack);
 			this.panelButton.Controls.Add(this.thresholdPanel);
 			this.panelButton.Controls.Add(this.groupBoxFloodFill);
-			this.panelButton.Controls.Add(this.groupBoxScaleStep2);
+			this.panelButton.Controls.Add(this.groupBoxScale);
 			this.panelButton.Controls.Add(this.groupBoxTransparent);
 			this.panelButton.Location = new System.Drawing.Point(0, 0);
 			this.panelButton.Margin = new System.Windows.Forms.Padding(2);
@@ -2769,21 +2769,21 @@ namespace ClipPastePhoto
 			this.floodFillLabel.TabIndex = 0;
 			this.floodFillLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			this.floodFillLabel.Click += new System.EventHandler(this.FloodFillLabel_Click);
-			this.groupBoxScaleStep2.Controls.Add(this.blueRadio);
-			this.groupBoxScaleStep2.Controls.Add(this.greenRadio);
-			this.groupBoxScaleStep2.Controls.Add(this.redRadio);
-			this.groupBoxScaleStep2.Controls.Add(this.colorRadio);
-			this.groupBoxScaleStep2.Controls.Add(this.grayRadio);
-			this.groupBoxScaleStep2.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
-			this.groupBoxScaleStep2.ForeColor = System.Drawing.Color.White;
-			this.groupBoxScaleStep2.Location = new System.Drawing.Point(2, 22);
-			this.groupBoxScaleStep2.Margin = new System.Windows.Forms.Padding(2);
-			this.groupBoxScaleStep2.Name = StringTable.GroupBoxScaleName();
-			this.groupBoxScaleStep2.Padding = new System.Windows.Forms.Padding(2);
-			this.groupBoxScaleStep2.Size = new System.Drawing.Size(138, 75);
-			this.groupBoxScaleStep2.TabIndex = 26;
-			this.groupBoxScaleStep2.TabStop = false;
-			this.groupBoxScaleStep2.Text = StringTable.GroupBoxScaleText();
+			this.groupBoxScale.Controls.Add(this.blueRadio);
+			this.groupBoxScale.Controls.Add(this.greenRadio);
+			this.groupBoxScale.Controls.Add(this.redRadio);
+			this.groupBoxScale.Controls.Add(this.colorRadio);
+			this.groupBoxScale.Controls.Add(this.grayRadio);
+			this.groupBoxScale.Font = new System.Drawing.Font(StringTable.FontName(), 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
+			this.groupBoxScale.ForeColor = System.Drawing.Color.White;
+			this.groupBoxScale.Location = new System.Drawing.Point(2, 22);
+			this.groupBoxScale.Margin = new System.Windows.Forms.Padding(2);
+			this.groupBoxScale.Name = StringTable.GroupBoxScaleName();
+			this.groupBoxScale.Padding = new System.Windows.Forms.Padding(2);
+			this.groupBoxScale.Size = new System.Drawing.Size(138, 75);
+			this.groupBoxScale.TabIndex = 26;
+			this.groupBoxScale.TabStop = false;
+			this.groupBoxScale.Text = StringTable.GroupBoxScaleText();
 			this.blueRadio.AutoSize = true;
 			this.blueRadio.BackColor = System.Drawing.Color.Transparent;
 			this.blueRadio.Location = new System.Drawing.Point(70, 55);
@@ -3205,8 +3205,8 @@ namespace ClipPastePhoto
 			this.groupBoxFloodFill.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)this.toleranceNud).EndInit();
 			((System.ComponentModel.ISupportInitialize)this.refreshStepNud).EndInit();
-			this.groupBoxScaleStep2.ResumeLayout(false);
-			this.groupBoxScaleStep2.PerformLayout();
+			this.groupBoxScale.ResumeLayout(false);
+			this.groupBoxScale.PerformLayout();
 			this.groupBoxTransparent.ResumeLayout(false);
 			this.groupBoxTransparent.PerformLayout();
 			this.probabilityPanel.ResumeLayout(false);

@@ -34,7 +34,7 @@ namespace ClipPastePhoto.Tests
 
                 // Step n redraws every 10^n recovered pixels; anything else falls back to 1000.
                 var refresh = Get<NumericUpDown>(clip, "refreshStepNud");
-                var points = Field(typeof(FormClip), "ClipPictureBoxRefleshScanPoints");
+                var points = Field(typeof(FormClip), "recoverRedrawInterval");
                 refresh.Value = 0;
                 Assert.Equal(1, points.GetValue(clip));
                 refresh.Value = 5;
