@@ -134,20 +134,20 @@ namespace ClipPastePhoto
 			callForm = _fPaste;
 			editPicture.Left = 0;
 			editPicture.Top = panelButton.Height;
-			// The two panes split the window width minus 18 px. Their height leaves 48 px plus the
-			// button panel and the status strip.
-			int num = (base.Width - 18) / 2;
-			editPicture.Width = num;
-			int val = base.Height - 48 - panelButton.Height - statusStrip1.Height;
-			editPicture.Height = val;
+			// The two panes split the window width minus 18 px. Their height leaves canvasMargin
+			// plus the button panel and the status strip.
+			int paneWidth = (base.Width - 18) / 2;
+			editPicture.Width = paneWidth;
+			int paneHeight = base.Height - canvasMargin - panelButton.Height - statusStrip1.Height;
+			editPicture.Height = paneHeight;
 			editPicture.lblText = StringTable.PanelSource();
 			editPicture.ArrowVisible = false;
 			editPicture.Show();
 			editPicture.BringToFront();
 			originalPicture.Left = editPicture.Left + editPicture.Width;
 			originalPicture.Top = panelButton.Height;
-			originalPicture.Width = num;
-			originalPicture.Height = val;
+			originalPicture.Width = paneWidth;
+			originalPicture.Height = paneHeight;
 			originalPicture.lblText = StringTable.PanelComb();
 			originalPicture.Show();
 			originalPicture.BringToFront();
@@ -165,8 +165,8 @@ namespace ClipPastePhoto
 
 		private void FormClip_Load(object sender, EventArgs e)
 		{
-			this.editPicture.PicLocation = new Point(5, 15);
-			this.originalPicture.PicLocation = new Point(5, 15);
+			this.editPicture.PicLocation = new Point(InitialScrollMargin, InitialScrollMarginY);
+			this.originalPicture.PicLocation = new Point(InitialScrollMargin, InitialScrollMarginY);
 			this.mouseHook.Install();
 			if (FormPaste.ShowPointer)
 			{
@@ -181,14 +181,14 @@ namespace ClipPastePhoto
 		{
 			this.editPicture.Left = 0;
 			this.editPicture.Top = this.panelButton.Height;
-			int num = (base.Width - 18) / 2;
-			this.editPicture.Width = num;
-			int val = base.Height - 48 - this.panelButton.Height - this.statusStrip1.Height;
-			this.editPicture.Height = val;
+			int paneWidth = (base.Width - 18) / 2;
+			this.editPicture.Width = paneWidth;
+			int paneHeight = base.Height - canvasMargin - this.panelButton.Height - this.statusStrip1.Height;
+			this.editPicture.Height = paneHeight;
 			this.originalPicture.Left = this.editPicture.Left + this.editPicture.Width;
 			this.originalPicture.Top = this.panelButton.Height;
-			this.originalPicture.Width = num;
-			this.originalPicture.Height = val;
+			this.originalPicture.Width = paneWidth;
+			this.originalPicture.Height = paneHeight;
 		}
 
 		public void TransparentFill()
@@ -272,8 +272,8 @@ namespace ClipPastePhoto
 			// The estimate allows 25 bytes per pixel. The five 32bpp working copies made in
 			// ShowClipPicture* take 20 of those. For example, 1000 x 1000 pixels asks for
 			// 25,000,000 bytes, which is 23 MB.
-			long num = bmp.Width * bmp.Height * 25L;
-			if (this.IsOutOfMemory(num))
+			long bytesNeeded = bmp.Width * bmp.Height * 25L;
+			if (this.IsOutOfMemory(bytesNeeded))
 			{
 				MessageBox.Show(StringTable.OutOfMemory(), StringTable.ClipFormText(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return false;
@@ -285,8 +285,8 @@ namespace ClipPastePhoto
 			// The image is refused only when even level 3 (1x) does not fit.
 			while (this.maxZoomLevel >= 3)
 			{
-				float num2 = this.GetZoomRatio(this.maxZoomLevel);
-				if ((int)(Math.Max(bmp.Width, bmp.Height) * num2) <= MaxPictureSize)
+				float ratio = this.GetZoomRatio(this.maxZoomLevel);
+				if ((int)(Math.Max(bmp.Width, bmp.Height) * ratio) <= MaxPictureSize)
 				{
 					this.zoomTrackBar.Maximum = this.maxZoomLevel;
 					break;
@@ -484,8 +484,8 @@ namespace ClipPastePhoto
 			bool result = false;
 			// MemoryFailPoint takes whole megabytes. Requests under 1 MB truncate to 0 and are
 			// reported as fitting without any check.
-			int num = (int)(bytes / 1024L / 1024L);
-			if (num == 0)
+			int megabytes = (int)(bytes / 1024L / 1024L);
+			if (megabytes == 0)
 			{
 				return result;
 			}
@@ -494,7 +494,7 @@ namespace ClipPastePhoto
 				// The gate is released at once. It only probes whether that much memory could be
 				// committed now, and it throws OutOfMemoryException (caught below) when it could
 				// not.
-				using (new MemoryFailPoint(num))
+				using (new MemoryFailPoint(megabytes))
 				{
 				}
 				result = false;
@@ -506,14 +506,14 @@ namespace ClipPastePhoto
 			return result;
 		}
 
-		private Bitmap MonoBitmap(Bitmap bitmap1)
+		private Bitmap MonoBitmap(Bitmap source)
 		{
-			if (bitmap1 == null)
+			if (source == null)
 			{
-				return bitmap1;
+				return source;
 			}
-			Bitmap bitmap2 = new Bitmap(bitmap1.Width, bitmap1.Height);
-			Graphics graphics = Graphics.FromImage(bitmap2);
+			Bitmap grayBitmap = new Bitmap(source.Width, source.Height);
+			Graphics graphics = Graphics.FromImage(grayBitmap);
 			// These are luminance weights that sum to 1.0 (0.3086 + 0.6094 + 0.082), so white
 			// stays white. Alpha passes through unchanged.
 			ColorMatrix colorMatrix = new ColorMatrix(new float[][]
@@ -561,9 +561,9 @@ namespace ClipPastePhoto
 			});
 			ImageAttributes imageAttributes = new ImageAttributes();
 			imageAttributes.SetColorMatrix(colorMatrix);
-			graphics.DrawImage(bitmap1, new Rectangle(0, 0, bitmap1.Width, bitmap1.Height), 0, 0, bitmap1.Width, bitmap1.Height, GraphicsUnit.Pixel, imageAttributes);
+			graphics.DrawImage(source, new Rectangle(0, 0, source.Width, source.Height), 0, 0, source.Width, source.Height, GraphicsUnit.Pixel, imageAttributes);
 			graphics.Dispose();
-			return bitmap2;
+			return grayBitmap;
 		}
 
 		private void MakeGrayScale()
@@ -604,13 +604,13 @@ namespace ClipPastePhoto
 				// This snaps down to the previous multiple of 5. For example, 37 becomes 35 and 35
 				// becomes 30. The result never drops below 0, because Value is already at least 1
 				// here.
-				int num = this.thresholdTrackBar.Value % 5;
-				if (num == 0)
+				int remainder = this.thresholdTrackBar.Value % 5;
+				if (remainder == 0)
 				{
 					this.thresholdTrackBar.Value -= 5;
 					return;
 				}
-				this.thresholdTrackBar.Value -= num;
+				this.thresholdTrackBar.Value -= remainder;
 			}
 		}
 
@@ -618,15 +618,15 @@ namespace ClipPastePhoto
 		{
 			if (this.thresholdTrackBar.Value < 255)
 			{
-				int num = this.thresholdTrackBar.Value % 5;
-				if (num == 0)
+				int remainder = this.thresholdTrackBar.Value % 5;
+				if (remainder == 0)
 				{
 					this.thresholdTrackBar.Value += 5;
 					return;
 				}
 				// This snaps up to the next multiple of 5. For example, 37 becomes 40, and 253
 				// becomes 255, since 255 is a multiple of 5.
-				this.thresholdTrackBar.Value = this.thresholdTrackBar.Value - num + 5;
+				this.thresholdTrackBar.Value = this.thresholdTrackBar.Value - remainder + 5;
 			}
 		}
 
@@ -708,8 +708,8 @@ namespace ClipPastePhoto
 				{
 					return;
 				}
-				Bitmap image2 = new Bitmap(manifestResourceStream);
-				this.eraserIcon.Image = image2;
+				Bitmap image = new Bitmap(manifestResourceStream);
+				this.eraserIcon.Image = image;
 				this.eraserIcon.BackColor = Color.LemonChiffon;
 				this.brushKind = 4;
 				this.brushHintLabel.Visible = false;
@@ -822,7 +822,6 @@ namespace ClipPastePhoto
 					this.SetArrowImage(StringTable.PointerSize1());
 				}
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
-				image = null;
 				manifestResourceStream = executingAssembly.GetManifestResourceStream(StringTable.IconSize1On());
 				if (manifestResourceStream != null)
 				{
@@ -866,7 +865,6 @@ namespace ClipPastePhoto
 					this.SetArrowImage(StringTable.PointerSize16());
 				}
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
-				image = null;
 				manifestResourceStream = executingAssembly.GetManifestResourceStream(StringTable.IconSize1Off());
 				if (manifestResourceStream != null)
 				{
@@ -910,7 +908,6 @@ namespace ClipPastePhoto
 					this.SetArrowImage(StringTable.PointerSize32());
 				}
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
-				image = null;
 				manifestResourceStream = executingAssembly.GetManifestResourceStream(StringTable.IconSize1Off());
 				if (manifestResourceStream != null)
 				{
@@ -954,7 +951,6 @@ namespace ClipPastePhoto
 					this.SetArrowImage(StringTable.PointerSize64());
 				}
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
-				image = null;
 				manifestResourceStream = executingAssembly.GetManifestResourceStream(StringTable.IconSize1Off());
 				if (manifestResourceStream != null)
 				{
@@ -1092,14 +1088,12 @@ namespace ClipPastePhoto
 
 		private void SetArrowImage(string icon)
 		{
-			Assembly executingAssembly = Assembly.GetExecutingAssembly();
-			Bitmap image = null;
-			Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(icon);
+			Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(icon);
 			if (manifestResourceStream == null)
 			{
 				return;
 			}
-			image = new Bitmap(manifestResourceStream);
+			Bitmap image = new Bitmap(manifestResourceStream);
 			// The stream stays open, as the Bitmap reads from it for its whole life. The previous
 			// arrow image is disposed before it is replaced.
 			this.originalPicture.ArrowSize = image.Size;
@@ -1165,8 +1159,8 @@ namespace ClipPastePhoto
 				{
 					return;
 				}
-				Bitmap image2 = new Bitmap(manifestResourceStream);
-				this.recoverLabel.Image = image2;
+				Bitmap image = new Bitmap(manifestResourceStream);
+				this.recoverLabel.Image = image;
 				this.recoverPaused = true;
 				return;
 			}
@@ -1327,10 +1321,10 @@ namespace ClipPastePhoto
 				// brushKind is zeroed while unchecking so that ColorPickerCheck_CheckedChanged
 				// skips its "back to eraser" branch. The value is then restored so this reset
 				// still tears down the picker state.
-				int num = this.brushKind;
+				int savedKind = this.brushKind;
 				this.brushKind = 0;
 				this.colorPickerCheck.Checked = false;
-				this.brushKind = num;
+				this.brushKind = savedKind;
 				this.colorPickerCheck.Visible = false;
 				this.exceptColorPanel.Visible = false;
 				this.probabilityPanel.Visible = false;
@@ -1476,8 +1470,8 @@ namespace ClipPastePhoto
 					{
 						return;
 					}
-					Bitmap image2 = new Bitmap(manifestResourceStream);
-					this.sameColorIcon.Image = image2;
+					Bitmap image = new Bitmap(manifestResourceStream);
+					this.sameColorIcon.Image = image;
 					this.sameColorIcon.BackColor = Color.Gainsboro;
 					this.SelectArrowCursor();
 					this.StopCommandSub();
@@ -1515,10 +1509,10 @@ namespace ClipPastePhoto
 				{
 					// This uses the same brushKind-zero trick as in AllGestureReset, so unchecking
 					// the picker here does not switch the tool back to the plain eraser.
-					int num = this.brushKind;
+					int savedKind = this.brushKind;
 					this.brushKind = 0;
 					this.colorPickerCheck.Checked = false;
-					this.brushKind = num;
+					this.brushKind = savedKind;
 					this.colorPickerCheck.Visible = false;
 					this.exceptColorPanel.Visible = false;
 					Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.IconNotSelCmb());
@@ -1526,8 +1520,8 @@ namespace ClipPastePhoto
 					{
 						return;
 					}
-					Bitmap image3 = new Bitmap(manifestResourceStream);
-					this.eraserIcon.Image = image3;
+					Bitmap image = new Bitmap(manifestResourceStream);
+					this.eraserIcon.Image = image;
 					this.eraserIcon.BackColor = Color.Gainsboro;
 					this.SelectArrowCursor();
 					this.StopCommandSub();
@@ -1723,46 +1717,46 @@ namespace ClipPastePhoto
 		/// This maps track bar levels to zoom factors: 0..2 give 1/8, 1/4 and 1/2, 3 gives 1x, and
 		/// 4..10 give 2x to 8x. Any other value gives 1x.
 		/// </summary>
-		private float GetZoomRatio(int inValue)
+		private float GetZoomRatio(int level)
 		{
-			float num = 1f;
-			switch (inValue)
+			float ratio = 1f;
+			switch (level)
 			{
 			case 0:
-				num = 0.125f;
+				ratio = 0.125f;
 				break;
 			case 1:
-				num = 0.25f;
+				ratio = 0.25f;
 				break;
 			case 2:
-				num = 0.5f;
+				ratio = 0.5f;
 				break;
 			case 3:
-				num = 1f;
+				ratio = 1f;
 				break;
 			case 4:
-				num = 2f;
+				ratio = 2f;
 				break;
 			case 5:
-				num = 3f;
+				ratio = 3f;
 				break;
 			case 6:
-				num = 4f;
+				ratio = 4f;
 				break;
 			case 7:
-				num = 5f;
+				ratio = 5f;
 				break;
 			case 8:
-				num = 6f;
+				ratio = 6f;
 				break;
 			case 9:
-				num = 7f;
+				ratio = 7f;
 				break;
 			case 10:
-				num = 8f;
+				ratio = 8f;
 				break;
 			}
-			return num;
+			return ratio;
 		}
 
 		private void ZoomOutButton_Click(object sender, EventArgs e)
@@ -1970,7 +1964,7 @@ namespace ClipPastePhoto
 		private Point AdjustPointOnImageEdge(int x, int y)
 		{
 			Point result = new Point(x, y);
-			int num = 0;
+			int snapDistance = 0;
 			// With Ctrl held, a press within 16 px of an image edge (8 px for brushes of 16 or
 			// less) snaps to the nearest edge. For example, with a 200 px wide image at 100%, x =
 			// 195 is 4 from the right edge and becomes 199.
@@ -1978,39 +1972,39 @@ namespace ClipPastePhoto
 			{
 				if (this.brushSize > 16)
 				{
-					num = 16;
+					snapDistance = 16;
 				}
 				else
 				{
-					num = 8;
+					snapDistance = 8;
 				}
 				// Edges are measured in display pixels, matching x and y, which have not been
 				// divided by the ratio yet.
-				int num2 = (int)((this.floodFiller.Bitmap.Bitmap.Width - 1) * this.zoomRatio);
-				int num3 = (int)((this.floodFiller.Bitmap.Bitmap.Height - 1) * this.zoomRatio);
-				int num4 = x;
-				int num5 = num2 - x;
-				int num6 = y;
-				int num7 = num3 - y;
-				if (num4 <= num || num5 <= num || num6 <= num || num7 <= num)
+				int rightEdge = (int)((this.floodFiller.Bitmap.Bitmap.Width - 1) * this.zoomRatio);
+				int bottomEdge = (int)((this.floodFiller.Bitmap.Bitmap.Height - 1) * this.zoomRatio);
+				int distLeft = x;
+				int distRight = rightEdge - x;
+				int distTop = y;
+				int distBottom = bottomEdge - y;
+				if (distLeft <= snapDistance || distRight <= snapDistance || distTop <= snapDistance || distBottom <= snapDistance)
 				{
 					// When distances tie, the checks run in the order left, right, top, bottom, so
 					// only one coordinate is snapped.
-					if (num4 <= num5 && num4 <= num6 && num4 <= num7)
+					if (distLeft <= distRight && distLeft <= distTop && distLeft <= distBottom)
 					{
 						result.X = 0;
 					}
-					else if (num5 <= num4 && num5 <= num6 && num5 <= num7)
+					else if (distRight <= distLeft && distRight <= distTop && distRight <= distBottom)
 					{
-						result.X = num2;
+						result.X = rightEdge;
 					}
-					else if (num6 <= num7 && num6 <= num4 && num6 <= num5)
+					else if (distTop <= distBottom && distTop <= distLeft && distTop <= distRight)
 					{
 						result.Y = 0;
 					}
-					else if (num7 <= num6 && num7 <= num4 && num7 <= num5)
+					else if (distBottom <= distTop && distBottom <= distLeft && distBottom <= distRight)
 					{
-						result.Y = num3;
+						result.Y = bottomEdge;
 					}
 				}
 			}
@@ -2021,58 +2015,58 @@ namespace ClipPastePhoto
 		{
 			if (this.isMouseDown && me.Button == MouseButtons.Left && (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 7 || this.brushKind == 8) && (me.X >= this.visibleAreaMin.X && me.X <= this.visibleAreaMax.X && me.Y >= this.visibleAreaMin.Y && me.Y <= this.visibleAreaMax.Y))
 			{
-				Point point = new Point((int)(this.lastStrokePoint.X / this.zoomRatio), (int)(this.lastStrokePoint.Y / this.zoomRatio));
-				Point point2 = new Point((int)(me.X / this.zoomRatio), (int)(me.Y / this.zoomRatio));
+				Point fromPos = new Point((int)(this.lastStrokePoint.X / this.zoomRatio), (int)(this.lastStrokePoint.Y / this.zoomRatio));
+				Point toPos = new Point((int)(me.X / this.zoomRatio), (int)(me.Y / this.zoomRatio));
 				// The brush width is converted to image pixels the same way. A 32 brush at 200%
 				// covers 16 image pixels, and at 12.5% it covers 256.
-				int num = (int)(this.brushSize / this.zoomRatio);
+				int scaledBrushSize = (int)(this.brushSize / this.zoomRatio);
 				if (this.brushKind == 3)
 				{
 					if (this.brushSize == 1)
 					{
-						this.floodFiller.DrawTransparentLine(this.floodFiller.BitmapScale, this.pickedColor, point, point2, (byte)this.probabilityNud.Value);
-						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, this.pickedColor, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.BitmapScale, this.pickedColor, fromPos, toPos, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, this.pickedColor, fromPos, toPos, (byte)this.probabilityNud.Value);
 					}
 					else
 					{
-						this.floodFiller.ColorTransparent(this.floodFiller.BitmapScale, this.pickedColor, num, point, point2, (byte)this.probabilityNud.Value);
-						this.floodFiller.ColorTransparent(this.floodFiller.Bitmap, this.pickedColor, num, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.ColorTransparent(this.floodFiller.BitmapScale, this.pickedColor, scaledBrushSize, fromPos, toPos, (byte)this.probabilityNud.Value);
+						this.floodFiller.ColorTransparent(this.floodFiller.Bitmap, this.pickedColor, scaledBrushSize, fromPos, toPos, (byte)this.probabilityNud.Value);
 					}
 				}
 				else if (this.brushKind == 4)
 				{
 					if (this.brushSize == 1)
 					{
-						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, Color.Empty, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, Color.Empty, fromPos, toPos, (byte)this.probabilityNud.Value);
 					}
 					else
 					{
-						this.floodFiller.MakeTransparent(num, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.MakeTransparent(scaledBrushSize, fromPos, toPos, (byte)this.probabilityNud.Value);
 					}
 				}
 				else if (this.brushKind == 6)
 				{
-					double num2 = (double)this.colorRangeNud.Value;
+					double colorRange = (double)this.colorRangeNud.Value;
 					if (this.brushSize == 1)
 					{
-						this.floodFiller.DrawExceptTransLine(this.pickedColor, point, point2, num2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawExceptTransLine(this.pickedColor, fromPos, toPos, colorRange, (byte)this.probabilityNud.Value);
 					}
 					else
 					{
-						this.floodFiller.TransparentExceptColor(this.pickedColor, num, point, point2, num2, (byte)this.probabilityNud.Value);
+						this.floodFiller.TransparentExceptColor(this.pickedColor, scaledBrushSize, fromPos, toPos, colorRange, (byte)this.probabilityNud.Value);
 					}
 				}
 				else if (this.brushKind == 7)
 				{
 					if (this.brushSize == 1)
 					{
-						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.Bitmap, point, point2);
-						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.BitmapOrg, point, point2);
+						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.Bitmap, fromPos, toPos);
+						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.BitmapOrg, fromPos, toPos);
 					}
 					else
 					{
-						this.floodFiller.MakeTrans2Colored(this.floodFiller.Bitmap, num, point, point2);
-						this.floodFiller.MakeTrans2Colored(this.floodFiller.BitmapOrg, num, point, point2);
+						this.floodFiller.MakeTrans2Colored(this.floodFiller.Bitmap, scaledBrushSize, fromPos, toPos);
+						this.floodFiller.MakeTrans2Colored(this.floodFiller.BitmapOrg, scaledBrushSize, fromPos, toPos);
 					}
 					this.originalPicture.PicEditableImage = this.floodFiller.BitmapOrg;
 				}
@@ -2080,9 +2074,9 @@ namespace ClipPastePhoto
 				{
 					if (this.brushSize == 1)
 					{
-						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, Color.Empty, point, point2, 0);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, Color.Empty, fromPos, toPos, 0);
 					}
-					else if (!this.floodFiller.MakeBorder(num, point, point2, false))
+					else if (!this.floodFiller.MakeBorder(scaledBrushSize, fromPos, toPos, false))
 					{
 						return;
 					}
@@ -2102,24 +2096,24 @@ namespace ClipPastePhoto
 		{
 			if (this.isMouseDown && me.Button == MouseButtons.Left && (this.brushKind == 3 || this.brushKind == 4 || this.brushKind == 6 || this.brushKind == 7 || this.brushKind == 8))
 			{
-				Point point = new Point((int)(this.lastStrokePoint.X / this.zoomRatio), (int)(this.lastStrokePoint.Y / this.zoomRatio));
-				Point point2 = new Point((int)(me.X / this.zoomRatio), (int)(me.Y / this.zoomRatio));
+				Point fromPos = new Point((int)(this.lastStrokePoint.X / this.zoomRatio), (int)(this.lastStrokePoint.Y / this.zoomRatio));
+				Point toPos = new Point((int)(me.X / this.zoomRatio), (int)(me.Y / this.zoomRatio));
 				// A click with no drag and the 1 px brush raises no move event, so a single dot is
 				// drawn here instead.
 				if (me.Location == this.lastStrokePoint && this.brushSize == 1)
 				{
 					if (this.brushKind == 3)
 					{
-						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, this.pickedColor, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, this.pickedColor, fromPos, toPos, (byte)this.probabilityNud.Value);
 					}
 					else if (this.brushKind == 4 || this.brushKind == 8)
 					{
-						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, Color.Empty, point, point2, (byte)this.probabilityNud.Value);
+						this.floodFiller.DrawTransparentLine(this.floodFiller.Bitmap, Color.Empty, fromPos, toPos, (byte)this.probabilityNud.Value);
 					}
 					else if (this.brushKind == 7)
 					{
-						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.Bitmap, point, point2);
-						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.BitmapOrg, point, point2);
+						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.Bitmap, fromPos, toPos);
+						this.floodFiller.DrawTrans2ColoredLine(this.floodFiller.BitmapOrg, fromPos, toPos);
 						this.originalPicture.PicRefresh();
 					}
 					this.editPicture.PicRefresh();
@@ -2129,8 +2123,8 @@ namespace ClipPastePhoto
 				// cleared so the next stroke starts empty.
 				if (this.brushKind == 8 && this.brushSize != 1)
 				{
-					int num = (int)(this.brushSize / this.zoomRatio);
-					this.floodFiller.MakeBorder(num, point, point2, true);
+					int scaledBrushSize = (int)(this.brushSize / this.zoomRatio);
+					this.floodFiller.MakeBorder(scaledBrushSize, fromPos, toPos, true);
 					this.floodFiller.RepairDotHole();
 					this.editPicture.PicRefresh();
 					this.floodFiller.beforeDotBorder.Clear();
@@ -2155,9 +2149,10 @@ namespace ClipPastePhoto
 		{
 			if (this.editPicture.HorizontalScroll.Visible)
 			{
-				// 5 and 15 are the PicLocation offsets set in FormClip_Load. The picture starts
-				// that far inside the scroll area, so the scroll offset is reduced by them.
-				this.visibleAreaMin.X = -this.editPicture.AutoScrollPosition.X >= 5 ? -this.editPicture.AutoScrollPosition.X - 5 : 0;
+				// InitialScrollMargin and InitialScrollMarginY are the PicLocation offsets set in
+				// FormClip_Load. The picture starts that far inside the scroll area, so the scroll
+				// offset is reduced by them.
+				this.visibleAreaMin.X = -this.editPicture.AutoScrollPosition.X >= InitialScrollMargin ? -this.editPicture.AutoScrollPosition.X - InitialScrollMargin : 0;
 			}
 			else
 			{
@@ -2165,7 +2160,7 @@ namespace ClipPastePhoto
 			}
 			if (this.editPicture.VerticalScroll.Visible)
 			{
-				this.visibleAreaMin.Y = -this.editPicture.AutoScrollPosition.Y >= 15 ? -this.editPicture.AutoScrollPosition.Y - 15 : 0;
+				this.visibleAreaMin.Y = -this.editPicture.AutoScrollPosition.Y >= InitialScrollMarginY ? -this.editPicture.AutoScrollPosition.Y - InitialScrollMarginY : 0;
 			}
 			else
 			{
@@ -2177,7 +2172,7 @@ namespace ClipPastePhoto
 			{
 				// The visible right limit is capped at the image width, so the hit test never
 				// reaches past the image.
-				int right = this.editPicture.Width - scrollBarWidth - 5 - this.editPicture.AutoScrollPosition.X;
+				int right = this.editPicture.Width - scrollBarWidth - InitialScrollMargin - this.editPicture.AutoScrollPosition.X;
 				this.visibleAreaMax.X = right > this.editPicture.PicSize.Width ? this.editPicture.PicSize.Width : right;
 			}
 			else
@@ -2186,7 +2181,7 @@ namespace ClipPastePhoto
 			}
 			if (this.editPicture.HorizontalScroll.Visible)
 			{
-				int bottom = this.editPicture.Height - scrollBarWidth - 15 - this.editPicture.AutoScrollPosition.Y;
+				int bottom = this.editPicture.Height - scrollBarWidth - InitialScrollMarginY - this.editPicture.AutoScrollPosition.Y;
 				this.visibleAreaMax.Y = bottom > this.editPicture.PicSize.Height ? this.editPicture.PicSize.Height : bottom;
 				return;
 			}
@@ -2302,28 +2297,28 @@ namespace ClipPastePhoto
 		}
 
 		// Distance from the value to the next multiple of 16 (up) or to the previous one (down), within 0..255.
-		private int StepToMultipleOf16(bool RButtonProcess, int x)
+		private int StepToMultipleOf16(bool isUp, int value)
 		{
 			int result = 0;
-			if (RButtonProcess)
+			if (isUp)
 			{
-				if (x >= 0 && x < 240)
+				if (value >= 0 && value < 240)
 				{
 					// Example: 100 gives (6 + 1) * 16 - 100 = 12, so the value goes up to 112.
 					// From 240 on, the step only reaches 255, and at 255 it is 0.
-					result = (x / 16 + 1) * 16 - x;
+					result = (value / 16 + 1) * 16 - value;
 				}
-				else if (x >= 240 && x < 255)
+				else if (value >= 240 && value < 255)
 				{
-					result = 255 - x;
+					result = 255 - value;
 				}
 			}
-			else if (x > 0 && x <= 255)
+			else if (value > 0 && value <= 255)
 			{
 				// This gives the step to the previous multiple of 16, or a full 16 when already on
 				// one. For example, 100 gives 4 (down to 96), 96 gives 16 (down to 80), and 0
 				// gives 0.
-				result = x - (x - 1) / 16 * 16;
+				result = value - (value - 1) / 16 * 16;
 			}
 			return result;
 		}
