@@ -9,8 +9,8 @@ namespace ClipPastePhoto {
   public class PasteHint : Form {
 
     private System.ComponentModel.IContainer components;
-    internal Label PasteTitleLabel;
-    internal Label PasteStatusLabel;
+    internal Label PaintShortcutLabel;
+    internal Label PaintIconHintLabel;
     /// <summary>
     /// Picture entries are Labels that show an Image from the form's resources rather than
     /// PictureBox controls.
@@ -18,57 +18,57 @@ namespace ClipPastePhoto {
     internal Label FirstIconPicture;
     private Label IntroLabel;
     private Label SecondIconPicture;
-    internal Label ClipboardLabel;
+    internal Label OtherEditorsLabel;
     internal Label ThirdIconPicture;
-    internal Label FooterLabel;
-    internal Label StepThreeLabel;
+    internal Label AnyEditorTitleLabel;
+    internal Label PaintEditLabel;
     internal Label FourthIconPicture;
-    internal Label StepFourLabel;
+    internal Label NonMicrosoftEditorLabel;
     internal Label FifthIconPicture;
     internal Label DescriptionLabelA;
     internal Label DescriptionLabelB;
     internal Label SixthIconPicture;
     internal Label SubheadingLabel;
-    internal Label InfoIconPicture;
-    internal Label VersionLabel;
+    internal Label EpsonScanIconPicture;
+    internal Label TipsTitleLabel;
     private Label ScannerTitleLabel;
     private Label ScannerHintLabel;
     internal Label NoteLabel;
-    internal Label ShareIconPicture;
+    internal Label MicrosoftPastePicture;
     private Label AttachmentTitleLabel;
     private Label AttachmentHintLabel;
-    internal Label WarningLabel;
+    internal Label PictureManagerLabel;
     private Label ConvertIconPicture;
-    internal Label PhoneIconPicture;
-    internal Label LinkLabel;
+    internal Label AttachmentPicture;
+    internal Label ConvertHintLabel;
     private Label MobileTitleLabel;
     private Label MobileHintLabel;
-    internal Label TabletIconPicture;
-    internal Label LaptopIconPicture;
-    internal Label OptionLabel;
-    internal Label SummaryLabel;
+    internal Label MobilePastePicture;
+    internal Label WordPicture;
+    internal Label WordExcelTitleLabel;
+    internal Label NokiaS60Label;
     internal Label ScreenshotPicture;
-    internal Label CaptionIconPicture;
-    internal Label FeatureLabel;
+    internal Label NokiaS60Picture;
+    internal Label WordExcelHintLabel;
     internal Label TipLabel;
-    internal Label ErrorLabel;
-    internal Label ContactLabel;
+    internal Label NokiaBrowserLabel;
+    internal Label OperaLinkLabel;
     private Panel HeaderPanel;
     internal Label SizeLabel;
     internal Label SizeValueLabel;
     private Label ShiftKeyLabel;
     private Label PressKeyLabel;
     private Label MainMenuLabel;
-    internal Label AppSubtitleLabel;
+    internal Label DismissHintLabel;
     internal Label AppIconPicture;
     private Panel ContentPanel;
     private Label ClipboardTipsTitleLabel;
     internal Label DescriptionLabelC;
-    internal Label HeaderIconPicture;
-    internal Label PreviewImagePicture;
-    internal Label PreviewFramePicture;
-    internal Label PreviewFooterLabel;
-    internal Label PreviewHeaderLabel;
+    internal Label ClipboardTipsIconPicture;
+    internal Label ImageMagicPicture;
+    internal Label PaintPicture;
+    internal Label ImageMagicCaptionLabel;
+    internal Label PaintCaptionLabel;
     internal Label PreviewTextLabel;
     private Panel PreviewPanel;
     private Label OrLabel;
@@ -94,89 +94,89 @@ namespace ClipPastePhoto {
     /// </summary>
     private void InitializeComponent() {
       System.ComponentModel.ComponentResourceManager resources = (new System.ComponentModel.ComponentResourceManager(typeof (PasteHint)));
-      this.PasteTitleLabel = new Label();
-      this.PasteStatusLabel = new Label();
+      this.PaintShortcutLabel = new Label();
+      this.PaintIconHintLabel = new Label();
       this.FirstIconPicture = new Label();
       this.IntroLabel = new Label();
       this.SecondIconPicture = new Label();
-      this.ClipboardLabel = new Label();
+      this.OtherEditorsLabel = new Label();
       this.ThirdIconPicture = new Label();
-      this.FooterLabel = new Label();
-      this.StepThreeLabel = new Label();
+      this.AnyEditorTitleLabel = new Label();
+      this.PaintEditLabel = new Label();
       this.FourthIconPicture = new Label();
-      this.StepFourLabel = new Label();
+      this.NonMicrosoftEditorLabel = new Label();
       this.FifthIconPicture = new Label();
       this.DescriptionLabelA = new Label();
       this.DescriptionLabelB = new Label();
       this.SixthIconPicture = new Label();
       this.SubheadingLabel = new Label();
-      this.InfoIconPicture = new Label();
-      this.VersionLabel = new Label();
+      this.EpsonScanIconPicture = new Label();
+      this.TipsTitleLabel = new Label();
       this.ScannerTitleLabel = new Label();
       this.ScannerHintLabel = new Label();
       this.NoteLabel = new Label();
-      this.ShareIconPicture = new Label();
+      this.MicrosoftPastePicture = new Label();
       this.AttachmentTitleLabel = new Label();
       this.AttachmentHintLabel = new Label();
-      this.WarningLabel = new Label();
+      this.PictureManagerLabel = new Label();
       this.ConvertIconPicture = new Label();
-      this.PhoneIconPicture = new Label();
-      this.LinkLabel = new Label();
+      this.AttachmentPicture = new Label();
+      this.ConvertHintLabel = new Label();
       this.MobileTitleLabel = new Label();
       this.MobileHintLabel = new Label();
-      this.TabletIconPicture = new Label();
-      this.LaptopIconPicture = new Label();
-      this.OptionLabel = new Label();
-      this.SummaryLabel = new Label();
+      this.MobilePastePicture = new Label();
+      this.WordPicture = new Label();
+      this.WordExcelTitleLabel = new Label();
+      this.NokiaS60Label = new Label();
       this.ScreenshotPicture = new Label();
-      this.CaptionIconPicture = new Label();
-      this.FeatureLabel = new Label();
+      this.NokiaS60Picture = new Label();
+      this.WordExcelHintLabel = new Label();
       this.TipLabel = new Label();
-      this.ErrorLabel = new Label();
-      this.ContactLabel = new Label();
+      this.NokiaBrowserLabel = new Label();
+      this.OperaLinkLabel = new Label();
       this.HeaderPanel = new Panel();
       this.SizeLabel = new Label();
       this.SizeValueLabel = new Label();
       this.ShiftKeyLabel = new Label();
       this.PressKeyLabel = new Label();
       this.MainMenuLabel = new Label();
-      this.AppSubtitleLabel = new Label();
+      this.DismissHintLabel = new Label();
       this.AppIconPicture = new Label();
       this.ContentPanel = new Panel();
       this.PreviewPanel = new Panel();
       this.OrLabel = new Label();
-      this.PreviewImagePicture = new Label();
-      this.PreviewFramePicture = new Label();
-      this.PreviewFooterLabel = new Label();
-      this.PreviewHeaderLabel = new Label();
+      this.ImageMagicPicture = new Label();
+      this.PaintPicture = new Label();
+      this.ImageMagicCaptionLabel = new Label();
+      this.PaintCaptionLabel = new Label();
       this.PreviewTextLabel = new Label();
       this.ClipboardTipsTitleLabel = new Label();
       this.DescriptionLabelC = new Label();
-      this.HeaderIconPicture = new Label();
+      this.ClipboardTipsIconPicture = new Label();
       this.HeaderPanel.SuspendLayout();
       this.ContentPanel.SuspendLayout();
       this.PreviewPanel.SuspendLayout();
       this.SuspendLayout();
       // 
-      // PasteTitleLabel
+      // PaintShortcutLabel
       // 
-      this.PasteTitleLabel.AutoSize = true;
-      this.PasteTitleLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.PasteTitleLabel.Location = new System.Drawing.Point(42, 1542);
-      this.PasteTitleLabel.Name = "lblDrawPaste33";
-      this.PasteTitleLabel.Size = new System.Drawing.Size(268, 36);
-      this.PasteTitleLabel.TabIndex = 151;
-      this.PasteTitleLabel.Text = "In Paint, use shortcut Ctrl+V to paste";
+      this.PaintShortcutLabel.AutoSize = true;
+      this.PaintShortcutLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.PaintShortcutLabel.Location = new System.Drawing.Point(42, 1542);
+      this.PaintShortcutLabel.Name = "lblDrawPaste33";
+      this.PaintShortcutLabel.Size = new System.Drawing.Size(268, 36);
+      this.PaintShortcutLabel.TabIndex = 151;
+      this.PaintShortcutLabel.Text = "In Paint, use shortcut Ctrl+V to paste";
       // 
-      // PasteStatusLabel
+      // PaintIconHintLabel
       // 
-      this.PasteStatusLabel.AutoSize = true;
-      this.PasteStatusLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.PasteStatusLabel.Location = new System.Drawing.Point(23, 1601);
-      this.PasteStatusLabel.Name = "lblPaintIcon1";
-      this.PasteStatusLabel.Size = new System.Drawing.Size(229, 12);
-      this.PasteStatusLabel.TabIndex = 150;
-      this.PasteStatusLabel.Text = "Paint icon is in Windows\'s Accessories folder or Apps";
+      this.PaintIconHintLabel.AutoSize = true;
+      this.PaintIconHintLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.PaintIconHintLabel.Location = new System.Drawing.Point(23, 1601);
+      this.PaintIconHintLabel.Name = "lblPaintIcon1";
+      this.PaintIconHintLabel.Size = new System.Drawing.Size(229, 12);
+      this.PaintIconHintLabel.TabIndex = 150;
+      this.PaintIconHintLabel.Text = "Paint icon is in Windows\'s Accessories folder or Apps";
       // 
       // FirstIconPicture
       // 
@@ -205,15 +205,15 @@ namespace ClipPastePhoto {
       this.SecondIconPicture.Size = new System.Drawing.Size(85, 75);
       this.SecondIconPicture.TabIndex = 147;
       // 
-      // ClipboardLabel
+      // OtherEditorsLabel
       // 
-      this.ClipboardLabel.AutoSize = true;
-      this.ClipboardLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.ClipboardLabel.Location = new System.Drawing.Point(253, 598);
-      this.ClipboardLabel.Name = "lblImageMagicEditor22";
-      this.ClipboardLabel.Size = new System.Drawing.Size(175, 84);
-      this.ClipboardLabel.TabIndex = 146;
-      this.ClipboardLabel.Text = "Can be edited by Photoshop, Microsoft ImageMagic Editor and all other image softwares";
+      this.OtherEditorsLabel.AutoSize = true;
+      this.OtherEditorsLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.OtherEditorsLabel.Location = new System.Drawing.Point(253, 598);
+      this.OtherEditorsLabel.Name = "lblImageMagicEditor22";
+      this.OtherEditorsLabel.Size = new System.Drawing.Size(175, 84);
+      this.OtherEditorsLabel.TabIndex = 146;
+      this.OtherEditorsLabel.Text = "Can be edited by Photoshop, Microsoft ImageMagic Editor and all other image softwares";
       // 
       // ThirdIconPicture
       // 
@@ -223,25 +223,25 @@ namespace ClipPastePhoto {
       this.ThirdIconPicture.Size = new System.Drawing.Size(175, 118);
       this.ThirdIconPicture.TabIndex = 145;
       // 
-      // FooterLabel
+      // AnyEditorTitleLabel
       // 
-      this.FooterLabel.AutoSize = true;
-      this.FooterLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.FooterLabel.Location = new System.Drawing.Point(23, 1736);
-      this.FooterLabel.Name = "lblPictureMagicEditor4";
-      this.FooterLabel.Size = new System.Drawing.Size(169, 12);
-      this.FooterLabel.TabIndex = 143;
-      this.FooterLabel.Text = "Edit Image with any Image editor";
+      this.AnyEditorTitleLabel.AutoSize = true;
+      this.AnyEditorTitleLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.AnyEditorTitleLabel.Location = new System.Drawing.Point(23, 1736);
+      this.AnyEditorTitleLabel.Name = "lblPictureMagicEditor4";
+      this.AnyEditorTitleLabel.Size = new System.Drawing.Size(169, 12);
+      this.AnyEditorTitleLabel.TabIndex = 143;
+      this.AnyEditorTitleLabel.Text = "Edit Image with any Image editor";
       // 
-      // StepThreeLabel
+      // PaintEditLabel
       // 
-      this.StepThreeLabel.AutoSize = true;
-      this.StepThreeLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.StepThreeLabel.Location = new System.Drawing.Point(197, 902);
-      this.StepThreeLabel.Name = "lblPaint18";
-      this.StepThreeLabel.Size = new System.Drawing.Size(182, 60);
-      this.StepThreeLabel.TabIndex = 142;
-      this.StepThreeLabel.Text = "Can paste into  Paint  and edit size in Paint";
+      this.PaintEditLabel.AutoSize = true;
+      this.PaintEditLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.PaintEditLabel.Location = new System.Drawing.Point(197, 902);
+      this.PaintEditLabel.Name = "lblPaint18";
+      this.PaintEditLabel.Size = new System.Drawing.Size(182, 60);
+      this.PaintEditLabel.TabIndex = 142;
+      this.PaintEditLabel.Text = "Can paste into  Paint  and edit size in Paint";
       // 
       // FourthIconPicture
       // 
@@ -251,15 +251,15 @@ namespace ClipPastePhoto {
       this.FourthIconPicture.Size = new System.Drawing.Size(219, 89);
       this.FourthIconPicture.TabIndex = 141;
       // 
-      // StepFourLabel
+      // NonMicrosoftEditorLabel
       // 
-      this.StepFourLabel.AutoSize = true;
-      this.StepFourLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.StepFourLabel.Location = new System.Drawing.Point(21, 856);
-      this.StepFourLabel.Name = "lblPaint14";
-      this.StepFourLabel.Size = new System.Drawing.Size(238, 24);
-      this.StepFourLabel.TabIndex = 140;
-      this.StepFourLabel.Text = "Paste into Non-Microsoft editor like Photoshop";
+      this.NonMicrosoftEditorLabel.AutoSize = true;
+      this.NonMicrosoftEditorLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.NonMicrosoftEditorLabel.Location = new System.Drawing.Point(21, 856);
+      this.NonMicrosoftEditorLabel.Name = "lblPaint14";
+      this.NonMicrosoftEditorLabel.Size = new System.Drawing.Size(238, 24);
+      this.NonMicrosoftEditorLabel.TabIndex = 140;
+      this.NonMicrosoftEditorLabel.Text = "Paste into Non-Microsoft editor like Photoshop";
       // 
       // FifthIconPicture
       // 
@@ -307,25 +307,25 @@ namespace ClipPastePhoto {
       this.SubheadingLabel.TabIndex = 135;
       this.SubheadingLabel.Text = "Edit icon is in Windows\'s Accessories folder or Apps";
       // 
-      // InfoIconPicture
+      // EpsonScanIconPicture
       // 
-      this.InfoIconPicture.BackColor = System.Drawing.SystemColors.Info;
-      this.InfoIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblEpsonScanIcon.Image")));
-      this.InfoIconPicture.Location = new System.Drawing.Point(128, 230);
-      this.InfoIconPicture.Name = "lblEpsonScanIcon";
-      this.InfoIconPicture.Size = new System.Drawing.Size(48, 48);
-      this.InfoIconPicture.TabIndex = 132;
+      this.EpsonScanIconPicture.BackColor = System.Drawing.SystemColors.Info;
+      this.EpsonScanIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblEpsonScanIcon.Image")));
+      this.EpsonScanIconPicture.Location = new System.Drawing.Point(128, 230);
+      this.EpsonScanIconPicture.Name = "lblEpsonScanIcon";
+      this.EpsonScanIconPicture.Size = new System.Drawing.Size(48, 48);
+      this.EpsonScanIconPicture.TabIndex = 132;
       // 
-      // VersionLabel
+      // TipsTitleLabel
       // 
-      this.VersionLabel.AutoSize = true;
-      this.VersionLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.VersionLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-      this.VersionLabel.Location = new System.Drawing.Point(12, 125);
-      this.VersionLabel.Name = "lblPastedPicTips";
-      this.VersionLabel.Size = new System.Drawing.Size(40, 16);
-      this.VersionLabel.TabIndex = 131;
-      this.VersionLabel.Text = "Tips";
+      this.TipsTitleLabel.AutoSize = true;
+      this.TipsTitleLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.TipsTitleLabel.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+      this.TipsTitleLabel.Location = new System.Drawing.Point(12, 125);
+      this.TipsTitleLabel.Name = "lblPastedPicTips";
+      this.TipsTitleLabel.Size = new System.Drawing.Size(40, 16);
+      this.TipsTitleLabel.TabIndex = 131;
+      this.TipsTitleLabel.Text = "Tips";
       // 
       // ScannerTitleLabel
       // 
@@ -359,13 +359,13 @@ namespace ClipPastePhoto {
       this.NoteLabel.TabIndex = 154;
       this.NoteLabel.Text = "When images are pasted into Microsoft Editor, it will lose attachment size limit, quality reduced, attachment won\'t shown and not be able to attach into  mail";
       // 
-      // ShareIconPicture
+      // MicrosoftPastePicture
       // 
-      this.ShareIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblMicrosoftPaste3.Image")));
-      this.ShareIconPicture.Location = new System.Drawing.Point(115, 902);
-      this.ShareIconPicture.Name = "lblMicrosoftPaste3";
-      this.ShareIconPicture.Size = new System.Drawing.Size(76, 75);
-      this.ShareIconPicture.TabIndex = 155;
+      this.MicrosoftPastePicture.Image = ((System.Drawing.Image)(resources.GetObject("lblMicrosoftPaste3.Image")));
+      this.MicrosoftPastePicture.Location = new System.Drawing.Point(115, 902);
+      this.MicrosoftPastePicture.Name = "lblMicrosoftPaste3";
+      this.MicrosoftPastePicture.Size = new System.Drawing.Size(76, 75);
+      this.MicrosoftPastePicture.TabIndex = 155;
       // 
       // AttachmentTitleLabel
       // 
@@ -389,15 +389,15 @@ namespace ClipPastePhoto {
       this.AttachmentHintLabel.TabIndex = 157;
       this.AttachmentHintLabel.Text = "Click Add button in your mail";
       // 
-      // WarningLabel
+      // PictureManagerLabel
       // 
-      this.WarningLabel.AutoSize = true;
-      this.WarningLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.WarningLabel.Location = new System.Drawing.Point(214, 1776);
-      this.WarningLabel.Name = "lblPictureMagicEditor5";
-      this.WarningLabel.Size = new System.Drawing.Size(162, 48);
-      this.WarningLabel.TabIndex = 158;
-      this.WarningLabel.Text = "Edit Image with  Microsoft Picture Manager";
+      this.PictureManagerLabel.AutoSize = true;
+      this.PictureManagerLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.PictureManagerLabel.Location = new System.Drawing.Point(214, 1776);
+      this.PictureManagerLabel.Name = "lblPictureMagicEditor5";
+      this.PictureManagerLabel.Size = new System.Drawing.Size(162, 48);
+      this.PictureManagerLabel.TabIndex = 158;
+      this.PictureManagerLabel.Text = "Edit Image with  Microsoft Picture Manager";
       // 
       // ConvertIconPicture
       // 
@@ -407,23 +407,23 @@ namespace ClipPastePhoto {
       this.ConvertIconPicture.Size = new System.Drawing.Size(76, 75);
       this.ConvertIconPicture.TabIndex = 159;
       // 
-      // PhoneIconPicture
+      // AttachmentPicture
       // 
-      this.PhoneIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblAttachment3.Image")));
-      this.PhoneIconPicture.Location = new System.Drawing.Point(33, 1641);
-      this.PhoneIconPicture.Name = "lblAttachment3";
-      this.PhoneIconPicture.Size = new System.Drawing.Size(76, 75);
-      this.PhoneIconPicture.TabIndex = 160;
+      this.AttachmentPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblAttachment3.Image")));
+      this.AttachmentPicture.Location = new System.Drawing.Point(33, 1641);
+      this.AttachmentPicture.Name = "lblAttachment3";
+      this.AttachmentPicture.Size = new System.Drawing.Size(76, 75);
+      this.AttachmentPicture.TabIndex = 160;
       // 
-      // LinkLabel
+      // ConvertHintLabel
       // 
-      this.LinkLabel.AutoSize = true;
-      this.LinkLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.LinkLabel.Location = new System.Drawing.Point(208, 1650);
-      this.LinkLabel.Name = "lblConvert2";
-      this.LinkLabel.Size = new System.Drawing.Size(173, 36);
-      this.LinkLabel.TabIndex = 161;
-      this.LinkLabel.Text = "Use Email\'s Convert / Insert / Annotate";
+      this.ConvertHintLabel.AutoSize = true;
+      this.ConvertHintLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.ConvertHintLabel.Location = new System.Drawing.Point(208, 1650);
+      this.ConvertHintLabel.Name = "lblConvert2";
+      this.ConvertHintLabel.Size = new System.Drawing.Size(173, 36);
+      this.ConvertHintLabel.TabIndex = 161;
+      this.ConvertHintLabel.Text = "Use Email\'s Convert / Insert / Annotate";
       // 
       // MobileTitleLabel
       // 
@@ -447,41 +447,41 @@ namespace ClipPastePhoto {
       this.MobileHintLabel.TabIndex = 163;
       this.MobileHintLabel.Text = "Press Shortcut Ctrl + V in Text Input box";
       // 
-      // TabletIconPicture
+      // MobilePastePicture
       // 
-      this.TabletIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPasteFromPict.Image")));
-      this.TabletIconPicture.Location = new System.Drawing.Point(31, 1061);
-      this.TabletIconPicture.Name = "lblPasteFromPict";
-      this.TabletIconPicture.Size = new System.Drawing.Size(76, 69);
-      this.TabletIconPicture.TabIndex = 164;
+      this.MobilePastePicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPasteFromPict.Image")));
+      this.MobilePastePicture.Location = new System.Drawing.Point(31, 1061);
+      this.MobilePastePicture.Name = "lblPasteFromPict";
+      this.MobilePastePicture.Size = new System.Drawing.Size(76, 69);
+      this.MobilePastePicture.TabIndex = 164;
       // 
-      // LaptopIconPicture
+      // WordPicture
       // 
-      this.LaptopIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblWordPic1.Image")));
-      this.LaptopIconPicture.Location = new System.Drawing.Point(338, 1381);
-      this.LaptopIconPicture.Name = "lblWordPic1";
-      this.LaptopIconPicture.Size = new System.Drawing.Size(89, 84);
-      this.LaptopIconPicture.TabIndex = 165;
+      this.WordPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblWordPic1.Image")));
+      this.WordPicture.Location = new System.Drawing.Point(338, 1381);
+      this.WordPicture.Name = "lblWordPic1";
+      this.WordPicture.Size = new System.Drawing.Size(89, 84);
+      this.WordPicture.TabIndex = 165;
       // 
-      // OptionLabel
+      // WordExcelTitleLabel
       // 
-      this.OptionLabel.AutoSize = true;
-      this.OptionLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.OptionLabel.Location = new System.Drawing.Point(21, 1142);
-      this.OptionLabel.Name = "lblWordPic";
-      this.OptionLabel.Size = new System.Drawing.Size(107, 12);
-      this.OptionLabel.TabIndex = 166;
-      this.OptionLabel.Text = "Paste into Word, Excel";
+      this.WordExcelTitleLabel.AutoSize = true;
+      this.WordExcelTitleLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.WordExcelTitleLabel.Location = new System.Drawing.Point(21, 1142);
+      this.WordExcelTitleLabel.Name = "lblWordPic";
+      this.WordExcelTitleLabel.Size = new System.Drawing.Size(107, 12);
+      this.WordExcelTitleLabel.TabIndex = 166;
+      this.WordExcelTitleLabel.Text = "Paste into Word, Excel";
       // 
-      // SummaryLabel
+      // NokiaS60Label
       // 
-      this.SummaryLabel.AutoSize = true;
-      this.SummaryLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.SummaryLabel.Location = new System.Drawing.Point(28, 1253);
-      this.SummaryLabel.Name = "lblPasteNokiaS60";
-      this.SummaryLabel.Size = new System.Drawing.Size(104, 36);
-      this.SummaryLabel.TabIndex = 167;
-      this.SummaryLabel.Text = "Paste into Nokia S60";
+      this.NokiaS60Label.AutoSize = true;
+      this.NokiaS60Label.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.NokiaS60Label.Location = new System.Drawing.Point(28, 1253);
+      this.NokiaS60Label.Name = "lblPasteNokiaS60";
+      this.NokiaS60Label.Size = new System.Drawing.Size(104, 36);
+      this.NokiaS60Label.TabIndex = 167;
+      this.NokiaS60Label.Text = "Paste into Nokia S60";
       // 
       // ScreenshotPicture
       // 
@@ -492,23 +492,23 @@ namespace ClipPastePhoto {
       this.ScreenshotPicture.Size = new System.Drawing.Size(262, 204);
       this.ScreenshotPicture.TabIndex = 168;
       // 
-      // CaptionIconPicture
+      // NokiaS60Picture
       // 
-      this.CaptionIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblNokiaS60.Image")));
-      this.CaptionIconPicture.Location = new System.Drawing.Point(31, 1166);
-      this.CaptionIconPicture.Name = "lblNokiaS60";
-      this.CaptionIconPicture.Size = new System.Drawing.Size(76, 75);
-      this.CaptionIconPicture.TabIndex = 169;
+      this.NokiaS60Picture.Image = ((System.Drawing.Image)(resources.GetObject("lblNokiaS60.Image")));
+      this.NokiaS60Picture.Location = new System.Drawing.Point(31, 1166);
+      this.NokiaS60Picture.Name = "lblNokiaS60";
+      this.NokiaS60Picture.Size = new System.Drawing.Size(76, 75);
+      this.NokiaS60Picture.TabIndex = 169;
       // 
-      // FeatureLabel
+      // WordExcelHintLabel
       // 
-      this.FeatureLabel.AutoSize = true;
-      this.FeatureLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.FeatureLabel.Location = new System.Drawing.Point(21, 1321);
-      this.FeatureLabel.Name = "lblWordExcel3";
-      this.FeatureLabel.Size = new System.Drawing.Size(313, 12);
-      this.FeatureLabel.TabIndex = 170;
-      this.FeatureLabel.Text = "Paste Picture into Word, Excel, if text editor paste won\'t work";
+      this.WordExcelHintLabel.AutoSize = true;
+      this.WordExcelHintLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.WordExcelHintLabel.Location = new System.Drawing.Point(21, 1321);
+      this.WordExcelHintLabel.Name = "lblWordExcel3";
+      this.WordExcelHintLabel.Size = new System.Drawing.Size(313, 12);
+      this.WordExcelHintLabel.TabIndex = 170;
+      this.WordExcelHintLabel.Text = "Paste Picture into Word, Excel, if text editor paste won\'t work";
       // 
       // TipLabel
       // 
@@ -520,25 +520,25 @@ namespace ClipPastePhoto {
       this.TipLabel.TabIndex = 171;
       this.TipLabel.Text = "Convert Picture to imagefile / floating picture first";
       // 
-      // ErrorLabel
+      // NokiaBrowserLabel
       // 
-      this.ErrorLabel.AutoSize = true;
-      this.ErrorLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.ErrorLabel.Location = new System.Drawing.Point(21, 1381);
-      this.ErrorLabel.Name = "lblNokiaS";
-      this.ErrorLabel.Size = new System.Drawing.Size(217, 24);
-      this.ErrorLabel.TabIndex = 172;
-      this.ErrorLabel.Text = "Can paste into Nokia Pop Browser";
+      this.NokiaBrowserLabel.AutoSize = true;
+      this.NokiaBrowserLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.NokiaBrowserLabel.Location = new System.Drawing.Point(21, 1381);
+      this.NokiaBrowserLabel.Name = "lblNokiaS";
+      this.NokiaBrowserLabel.Size = new System.Drawing.Size(217, 24);
+      this.NokiaBrowserLabel.TabIndex = 172;
+      this.NokiaBrowserLabel.Text = "Can paste into Nokia Pop Browser";
       // 
-      // ContactLabel
+      // OperaLinkLabel
       // 
-      this.ContactLabel.AutoSize = true;
-      this.ContactLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.ContactLabel.Location = new System.Drawing.Point(23, 1420);
-      this.ContactLabel.Name = "lblMobile4";
-      this.ContactLabel.Size = new System.Drawing.Size(240, 36);
-      this.ContactLabel.TabIndex = 173;
-      this.ContactLabel.Text = "Retried Picture via Opera link could save image";
+      this.OperaLinkLabel.AutoSize = true;
+      this.OperaLinkLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.OperaLinkLabel.Location = new System.Drawing.Point(23, 1420);
+      this.OperaLinkLabel.Name = "lblMobile4";
+      this.OperaLinkLabel.Size = new System.Drawing.Size(240, 36);
+      this.OperaLinkLabel.TabIndex = 173;
+      this.OperaLinkLabel.Text = "Retried Picture via Opera link could save image";
       // 
       // HeaderPanel
       // 
@@ -547,7 +547,7 @@ namespace ClipPastePhoto {
       this.HeaderPanel.Controls.Add(this.ShiftKeyLabel);
       this.HeaderPanel.Controls.Add(this.PressKeyLabel);
       this.HeaderPanel.Controls.Add(this.MainMenuLabel);
-      this.HeaderPanel.Controls.Add(this.AppSubtitleLabel);
+      this.HeaderPanel.Controls.Add(this.DismissHintLabel);
       this.HeaderPanel.Controls.Add(this.AppIconPicture);
       this.HeaderPanel.Location = new System.Drawing.Point(11, 12);
       this.HeaderPanel.Name = "HeaderPanel";
@@ -604,15 +604,15 @@ namespace ClipPastePhoto {
       this.MainMenuLabel.TabIndex = 73;
       this.MainMenuLabel.Text = "To see Main Menu";
       // 
-      // AppSubtitleLabel
+      // DismissHintLabel
       // 
-      this.AppSubtitleLabel.AutoSize = true;
-      this.AppSubtitleLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-      this.AppSubtitleLabel.Location = new System.Drawing.Point(102, 89);
-      this.AppSubtitleLabel.Name = "lblClick";
-      this.AppSubtitleLabel.Size = new System.Drawing.Size(316, 12);
-      this.AppSubtitleLabel.TabIndex = 72;
-      this.AppSubtitleLabel.Text = "*Click at least 20 times / 4 different clips for this tip to undisplay";
+      this.DismissHintLabel.AutoSize = true;
+      this.DismissHintLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+      this.DismissHintLabel.Location = new System.Drawing.Point(102, 89);
+      this.DismissHintLabel.Name = "lblClick";
+      this.DismissHintLabel.Size = new System.Drawing.Size(316, 12);
+      this.DismissHintLabel.TabIndex = 72;
+      this.DismissHintLabel.Text = "*Click at least 20 times / 4 different clips for this tip to undisplay";
       // 
       // AppIconPicture
       // 
@@ -626,48 +626,48 @@ namespace ClipPastePhoto {
       // 
       this.ContentPanel.BackColor = System.Drawing.Color.White;
       this.ContentPanel.Controls.Add(this.PreviewPanel);
-      this.ContentPanel.Controls.Add(this.WarningLabel);
+      this.ContentPanel.Controls.Add(this.PictureManagerLabel);
       this.ContentPanel.Controls.Add(this.ClipboardTipsTitleLabel);
-      this.ContentPanel.Controls.Add(this.VersionLabel);
-      this.ContentPanel.Controls.Add(this.InfoIconPicture);
+      this.ContentPanel.Controls.Add(this.TipsTitleLabel);
+      this.ContentPanel.Controls.Add(this.EpsonScanIconPicture);
       this.ContentPanel.Controls.Add(this.DescriptionLabelC);
-      this.ContentPanel.Controls.Add(this.ContactLabel);
-      this.ContentPanel.Controls.Add(this.HeaderIconPicture);
+      this.ContentPanel.Controls.Add(this.OperaLinkLabel);
+      this.ContentPanel.Controls.Add(this.ClipboardTipsIconPicture);
       this.ContentPanel.Controls.Add(this.SubheadingLabel);
       this.ContentPanel.Controls.Add(this.NoteLabel);
-      this.ContentPanel.Controls.Add(this.ErrorLabel);
-      this.ContentPanel.Controls.Add(this.ShareIconPicture);
+      this.ContentPanel.Controls.Add(this.NokiaBrowserLabel);
+      this.ContentPanel.Controls.Add(this.MicrosoftPastePicture);
       this.ContentPanel.Controls.Add(this.SixthIconPicture);
       this.ContentPanel.Controls.Add(this.ScannerHintLabel);
       this.ContentPanel.Controls.Add(this.TipLabel);
       this.ContentPanel.Controls.Add(this.AttachmentTitleLabel);
       this.ContentPanel.Controls.Add(this.DescriptionLabelB);
       this.ContentPanel.Controls.Add(this.ScannerTitleLabel);
-      this.ContentPanel.Controls.Add(this.FeatureLabel);
+      this.ContentPanel.Controls.Add(this.WordExcelHintLabel);
       this.ContentPanel.Controls.Add(this.AttachmentHintLabel);
       this.ContentPanel.Controls.Add(this.DescriptionLabelA);
-      this.ContentPanel.Controls.Add(this.PasteTitleLabel);
-      this.ContentPanel.Controls.Add(this.CaptionIconPicture);
-      this.ContentPanel.Controls.Add(this.PasteStatusLabel);
+      this.ContentPanel.Controls.Add(this.PaintShortcutLabel);
+      this.ContentPanel.Controls.Add(this.NokiaS60Picture);
+      this.ContentPanel.Controls.Add(this.PaintIconHintLabel);
       this.ContentPanel.Controls.Add(this.FifthIconPicture);
       this.ContentPanel.Controls.Add(this.ConvertIconPicture);
       this.ContentPanel.Controls.Add(this.ScreenshotPicture);
       this.ContentPanel.Controls.Add(this.FirstIconPicture);
-      this.ContentPanel.Controls.Add(this.StepFourLabel);
-      this.ContentPanel.Controls.Add(this.PhoneIconPicture);
-      this.ContentPanel.Controls.Add(this.SummaryLabel);
+      this.ContentPanel.Controls.Add(this.NonMicrosoftEditorLabel);
+      this.ContentPanel.Controls.Add(this.AttachmentPicture);
+      this.ContentPanel.Controls.Add(this.NokiaS60Label);
       this.ContentPanel.Controls.Add(this.IntroLabel);
       this.ContentPanel.Controls.Add(this.FourthIconPicture);
-      this.ContentPanel.Controls.Add(this.LinkLabel);
-      this.ContentPanel.Controls.Add(this.OptionLabel);
+      this.ContentPanel.Controls.Add(this.ConvertHintLabel);
+      this.ContentPanel.Controls.Add(this.WordExcelTitleLabel);
       this.ContentPanel.Controls.Add(this.SecondIconPicture);
-      this.ContentPanel.Controls.Add(this.StepThreeLabel);
+      this.ContentPanel.Controls.Add(this.PaintEditLabel);
       this.ContentPanel.Controls.Add(this.MobileTitleLabel);
-      this.ContentPanel.Controls.Add(this.LaptopIconPicture);
-      this.ContentPanel.Controls.Add(this.ClipboardLabel);
-      this.ContentPanel.Controls.Add(this.FooterLabel);
+      this.ContentPanel.Controls.Add(this.WordPicture);
+      this.ContentPanel.Controls.Add(this.OtherEditorsLabel);
+      this.ContentPanel.Controls.Add(this.AnyEditorTitleLabel);
       this.ContentPanel.Controls.Add(this.MobileHintLabel);
-      this.ContentPanel.Controls.Add(this.TabletIconPicture);
+      this.ContentPanel.Controls.Add(this.MobilePastePicture);
       this.ContentPanel.Controls.Add(this.ThirdIconPicture);
       this.ContentPanel.Location = new System.Drawing.Point(11, 145);
       this.ContentPanel.Name = "ContentPanel";
@@ -678,10 +678,10 @@ namespace ClipPastePhoto {
       // 
       this.PreviewPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
       this.PreviewPanel.Controls.Add(this.OrLabel);
-      this.PreviewPanel.Controls.Add(this.PreviewImagePicture);
-      this.PreviewPanel.Controls.Add(this.PreviewFramePicture);
-      this.PreviewPanel.Controls.Add(this.PreviewFooterLabel);
-      this.PreviewPanel.Controls.Add(this.PreviewHeaderLabel);
+      this.PreviewPanel.Controls.Add(this.ImageMagicPicture);
+      this.PreviewPanel.Controls.Add(this.PaintPicture);
+      this.PreviewPanel.Controls.Add(this.ImageMagicCaptionLabel);
+      this.PreviewPanel.Controls.Add(this.PaintCaptionLabel);
       this.PreviewPanel.Controls.Add(this.PreviewTextLabel);
       this.PreviewPanel.Location = new System.Drawing.Point(30, 699);
       this.PreviewPanel.Name = "PreviewPanel";
@@ -698,41 +698,41 @@ namespace ClipPastePhoto {
       this.OrLabel.TabIndex = 179;
       this.OrLabel.Text = "or\r\n";
       // 
-      // PreviewImagePicture
+      // ImageMagicPicture
       // 
-      this.PreviewImagePicture.Image = ((System.Drawing.Image)(resources.GetObject("lblImageMagicEdit.Image")));
-      this.PreviewImagePicture.Location = new System.Drawing.Point(259, 36);
-      this.PreviewImagePicture.Name = "lblImageMagicEdit";
-      this.PreviewImagePicture.Size = new System.Drawing.Size(76, 75);
-      this.PreviewImagePicture.TabIndex = 178;
+      this.ImageMagicPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblImageMagicEdit.Image")));
+      this.ImageMagicPicture.Location = new System.Drawing.Point(259, 36);
+      this.ImageMagicPicture.Name = "lblImageMagicEdit";
+      this.ImageMagicPicture.Size = new System.Drawing.Size(76, 75);
+      this.ImageMagicPicture.TabIndex = 178;
       // 
-      // PreviewFramePicture
+      // PaintPicture
       // 
-      this.PreviewFramePicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPaintPic2.Image")));
-      this.PreviewFramePicture.Location = new System.Drawing.Point(24, 46);
-      this.PreviewFramePicture.Name = "lblPaintPic2";
-      this.PreviewFramePicture.Size = new System.Drawing.Size(172, 65);
-      this.PreviewFramePicture.TabIndex = 177;
+      this.PaintPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPaintPic2.Image")));
+      this.PaintPicture.Location = new System.Drawing.Point(24, 46);
+      this.PaintPicture.Name = "lblPaintPic2";
+      this.PaintPicture.Size = new System.Drawing.Size(172, 65);
+      this.PaintPicture.TabIndex = 177;
       // 
-      // PreviewFooterLabel
+      // ImageMagicCaptionLabel
       // 
-      this.PreviewFooterLabel.AutoSize = true;
-      this.PreviewFooterLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.PreviewFooterLabel.Location = new System.Drawing.Point(222, 120);
-      this.PreviewFooterLabel.Name = "lblImageMagicEdit";
-      this.PreviewFooterLabel.Size = new System.Drawing.Size(166, 12);
-      this.PreviewFooterLabel.TabIndex = 176;
-      this.PreviewFooterLabel.Text = "Edit Picture in ImageMagic Editor";
+      this.ImageMagicCaptionLabel.AutoSize = true;
+      this.ImageMagicCaptionLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.ImageMagicCaptionLabel.Location = new System.Drawing.Point(222, 120);
+      this.ImageMagicCaptionLabel.Name = "lblImageMagicEdit";
+      this.ImageMagicCaptionLabel.Size = new System.Drawing.Size(166, 12);
+      this.ImageMagicCaptionLabel.TabIndex = 176;
+      this.ImageMagicCaptionLabel.Text = "Edit Picture in ImageMagic Editor";
       // 
-      // PreviewHeaderLabel
+      // PaintCaptionLabel
       // 
-      this.PreviewHeaderLabel.AutoSize = true;
-      this.PreviewHeaderLabel.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.PreviewHeaderLabel.Location = new System.Drawing.Point(24, 120);
-      this.PreviewHeaderLabel.Name = "lblPaintPic2";
-      this.PreviewHeaderLabel.Size = new System.Drawing.Size(160, 12);
-      this.PreviewHeaderLabel.TabIndex = 175;
-      this.PreviewHeaderLabel.Text = "Paste Picture directly into Paint";
+      this.PaintCaptionLabel.AutoSize = true;
+      this.PaintCaptionLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.PaintCaptionLabel.Location = new System.Drawing.Point(24, 120);
+      this.PaintCaptionLabel.Name = "lblPaintPic2";
+      this.PaintCaptionLabel.Size = new System.Drawing.Size(160, 12);
+      this.PaintCaptionLabel.TabIndex = 175;
+      this.PaintCaptionLabel.Text = "Paste Picture directly into Paint";
       // 
       // PreviewTextLabel
       // 
@@ -765,13 +765,13 @@ namespace ClipPastePhoto {
       this.DescriptionLabelC.Text = "You can paste this Image by:        Microsoft Paint        Microsoft Word / Excel / P" +
     "owerPoint        Microsoft Email Editor            Any Image Editor";
       // 
-      // HeaderIconPicture
+      // ClipboardTipsIconPicture
       // 
-      this.HeaderIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("PressAnyKeyMessage.Image")));
-      this.HeaderIconPicture.Location = new System.Drawing.Point(21, 44);
-      this.HeaderIconPicture.Name = "PressAnyKeyMessage";
-      this.HeaderIconPicture.Size = new System.Drawing.Size(64, 64);
-      this.HeaderIconPicture.TabIndex = 71;
+      this.ClipboardTipsIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("PressAnyKeyMessage.Image")));
+      this.ClipboardTipsIconPicture.Location = new System.Drawing.Point(21, 44);
+      this.ClipboardTipsIconPicture.Name = "PressAnyKeyMessage";
+      this.ClipboardTipsIconPicture.Size = new System.Drawing.Size(64, 64);
+      this.ClipboardTipsIconPicture.TabIndex = 71;
       // 
       // PasteHint
       // 
