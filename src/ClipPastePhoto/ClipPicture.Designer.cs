@@ -33,9 +33,9 @@ namespace ClipPastePhoto
             this.Picture.TabIndex = 0;
             this.Picture.TabStop = false;
             this.Picture.Paint += new System.Windows.Forms.PaintEventHandler(this.PictureBox_Paint);
-            this.Picture.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PicMousseDown);
+            this.Picture.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PictureBox_MouseDown);
             this.Picture.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PictureBox_MouseMove);
-            this.Picture.MouseUp += new System.Windows.Forms.MouseEventHandler(this.PictureBox1_MouseUp);
+            this.Picture.MouseUp += new System.Windows.Forms.MouseEventHandler(this.PictureBox_MouseUp);
             // 
             // label1
             // 

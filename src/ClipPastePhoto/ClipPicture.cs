@@ -55,7 +55,7 @@ namespace ClipPastePhoto
         }
 
         // メソッドでイベントを包む
-        private void PicMousseDown(object sender, MouseEventArgs e)
+        private void PictureBox_MouseDown(object sender, MouseEventArgs e)
         {
             OnPicMouseDown(e);
         }
@@ -64,12 +64,12 @@ namespace ClipPastePhoto
         {
             OnPicMouseMove(e);
         }
-        private void PictureBox1_MouseUp(object sender, MouseEventArgs e)
+        private void PictureBox_MouseUp(object sender, MouseEventArgs e)
         {
             OnPicMouseUp(e);
         }
 
-        // Prorperty
+        // Property
         [Category("表示"), Description("EditablePictureBoxのイメージ")]
         public EditableBitmap PicEditableImage
         {

@@ -44,7 +44,7 @@ namespace ClipPastePhoto
         /// These handlers write straight into FormPaste's static settings, so a change takes effect
         /// at once, even if the dialog is later cancelled.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void showPointerCheck_CheckedChanged(object sender, EventArgs e)
         {
             if (this.showPointerCheck.Checked)
             {
@@ -60,7 +60,7 @@ namespace ClipPastePhoto
         /// Only the radio button that becomes checked writes the setting. The one being unchecked
         /// also fires, but it leaves the value alone.
         /// </summary>
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void colorScaleRadio_CheckedChanged(object sender, EventArgs e)
         {
             if (this.colorScaleRadio.Checked)
             {
@@ -68,7 +68,7 @@ namespace ClipPastePhoto
             }
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void fixedScaleRadio_CheckedChanged(object sender, EventArgs e)
         {
             if (this.fixedScaleRadio.Checked)
             {
@@ -195,7 +195,7 @@ namespace ClipPastePhoto
             this.fixedScaleRadio.TabIndex = 1;
             this.fixedScaleRadio.Text = "근처 픽셀끼리의 밝기 차이로 명암 정도를 나타냄";
             this.fixedScaleRadio.UseVisualStyleBackColor = true;
-            this.fixedScaleRadio.CheckedChanged += new EventHandler(this.radioButton1_CheckedChanged);
+            this.fixedScaleRadio.CheckedChanged += new EventHandler(this.fixedScaleRadio_CheckedChanged);
             this.colorScaleRadio.AutoSize = true;
             this.colorScaleRadio.Checked = true;
             this.colorScaleRadio.Font = new Font("맑은 고딕", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x80);
@@ -206,7 +206,7 @@ namespace ClipPastePhoto
             this.colorScaleRadio.TabStop = true;
             this.colorScaleRadio.Text = "흑(어둠)~백(밝음)으로 명암 정도를 나타냄";
             this.colorScaleRadio.UseVisualStyleBackColor = true;
-            this.colorScaleRadio.CheckedChanged += new EventHandler(this.radioButton2_CheckedChanged);
+            this.colorScaleRadio.CheckedChanged += new EventHandler(this.colorScaleRadio_CheckedChanged);
             this.label15.Image = (Image)resources.GetObject("label15.Image");
             this.label15.Location = new Point(0x110, 0x25);
             this.label15.Margin = new Padding(2, 0, 2, 0);
@@ -247,7 +247,7 @@ namespace ClipPastePhoto
             this.showPointerCheck.TabIndex = 5;
             this.showPointerCheck.Text = "기본 포인터를 십자가(+)로 변경";
             this.showPointerCheck.UseVisualStyleBackColor = false;
-            this.showPointerCheck.CheckedChanged += new EventHandler(this.checkBox1_CheckedChanged);
+            this.showPointerCheck.CheckedChanged += new EventHandler(this.showPointerCheck_CheckedChanged);
             this.label1.AutoSize = true;
             this.label1.Font = new Font("맑은 고딕", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x80);
             this.label1.Location = new Point(0x22, 0x38);
