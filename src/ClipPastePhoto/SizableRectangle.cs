@@ -7,7 +7,7 @@ namespace ClipPastePhoto
 {
     /// <summary>
     /// Relays mouse input from an inner body label and four corner grips as separate events.
-    /// MoveArea has no mouse handlers, so a press in the border strip outside MoveHandle and the
+    /// BackArea has no mouse handlers, so a press in the border strip outside MoveHandle and the
     /// grips raises none of these events.
     /// </summary>
     public class SizableRectangle : System.Windows.Forms.UserControl
@@ -239,7 +239,7 @@ namespace ClipPastePhoto
         //メモ : 以下のプロシージャは Windows Form デザイナで必要です
         //Windows Form デザイナを使用して変更できます  
         //コード エディタは使用しないでください。
-        internal System.Windows.Forms.Label MoveArea;
+        internal System.Windows.Forms.Label BackArea;
         /// <summary>
         /// MoveHandle is inset inside the 112x120 control: left and top edges at 4, right edge at
         /// 4+103=107, bottom edge at 4+112=116. Its four-side anchor keeps those insets when the
@@ -258,13 +258,13 @@ namespace ClipPastePhoto
 
         /// <summary>
         /// Controls added first sit on top of the z-order, so the four grips lie above MoveHandle
-        /// and take clicks on the corners where they overlap it, while MoveArea, added last, lies
+        /// and take clicks on the corners where they overlap it, while BackArea, added last, lies
         /// beneath everything. Reordering these Add calls changes which label receives the mouse.
         /// </summary>
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SizableRectangle));
-            MoveArea = new System.Windows.Forms.Label();
+            BackArea = new System.Windows.Forms.Label();
             MoveHandle = new System.Windows.Forms.Label();
             TopLeftGrip = new System.Windows.Forms.Label();
             TopRightGrip = new System.Windows.Forms.Label();
@@ -272,17 +272,17 @@ namespace ClipPastePhoto
             BottomRightGrip = new System.Windows.Forms.Label();
             SuspendLayout();
             // 
-            // MoveArea
+            // BackArea
             // 
-            MoveArea.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right;
-            MoveArea.BackColor = System.Drawing.Color.Transparent;
-            MoveArea.Cursor = System.Windows.Forms.Cursors.Default;
-            MoveArea.Location = new System.Drawing.Point(0, 0);
-            MoveArea.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            MoveArea.Name = "label1";
-            MoveArea.Size = new System.Drawing.Size(112, 120);
-            MoveArea.TabIndex = 6;
-            MoveArea.Tag = "本体";
+            BackArea.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right;
+            BackArea.BackColor = System.Drawing.Color.Transparent;
+            BackArea.Cursor = System.Windows.Forms.Cursors.Default;
+            BackArea.Location = new System.Drawing.Point(0, 0);
+            BackArea.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            BackArea.Name = "label1";
+            BackArea.Size = new System.Drawing.Size(112, 120);
+            BackArea.TabIndex = 6;
+            BackArea.Tag = "本体";
             // 
             // MoveHandle
             // 
@@ -372,7 +372,7 @@ namespace ClipPastePhoto
             Controls.Add(TopRightGrip);
             Controls.Add(TopLeftGrip);
             Controls.Add(MoveHandle);
-            Controls.Add(MoveArea);
+            Controls.Add(BackArea);
             Margin = new System.Windows.Forms.Padding(2);
             Name = "SizableRectangle";
             Size = new System.Drawing.Size(112, 120);
