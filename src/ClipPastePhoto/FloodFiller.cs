@@ -980,7 +980,7 @@ namespace ClipPastePhoto
             int blackIdx = 0, whiteIdx = 0;
             Point blackPt = Point.Empty;
             Point whitePt = Point.Empty;
-            double selectedColorDist = 0.0;
+            double bestColSpeed = 0.0;
 
             Color blackColor = Color.Empty, whiteColor = Color.Empty;
 
@@ -1017,13 +1017,13 @@ namespace ClipPastePhoto
 
                     ColSpeed = ColDist / distBetwPoints;
 
-                    if (selectedColorDist < ColSpeed)
+                    if (bestColSpeed < ColSpeed)
                     {
                         blackIdx = bitNoColor[j].Index;
                         whiteIdx = bitNoColor[j + 1].Index;
                         blackPt = bitNoColor[j].Position;
                         whitePt = bitNoColor[j + 1].Position;
-                        selectedColorDist = ColSpeed;
+                        bestColSpeed = ColSpeed;
                     }
                 }
                 else
@@ -1036,13 +1036,13 @@ namespace ClipPastePhoto
 
                     ColSpeed = ColDist / distBetwPoints;
 
-                    if (selectedColorDist < ColSpeed)
+                    if (bestColSpeed < ColSpeed)
                     {
                         blackIdx = bitNoColor[j].Index;
                         whiteIdx = bitNoColor[j + 1].Index;
                         blackPt = bitNoColor[j].Position;
                         whitePt = bitNoColor[j + 1].Position;
-                        selectedColorDist = ColSpeed;
+                        bestColSpeed = ColSpeed;
                     }
                 }
             }
@@ -1053,9 +1053,9 @@ namespace ClipPastePhoto
             lastInnerPoint = blackPt;
             lastOuterPoint = whitePt;
 
-            // selectedColorDist stays 0 when every pair had the same colour, so nothing is drawn
+            // bestColSpeed stays 0 when every pair had the same colour, so nothing is drawn
             // for a flat area.
-            if (selectedColorDist > 0)          // Boundary line where your color is white at the inside
+            if (bestColSpeed > 0)          // Boundary line where your color is white at the inside
             {
                 if (beforeDotBorder.Count == 0 && afterDotBorder.Count == 0)
                 {
@@ -1072,12 +1072,12 @@ namespace ClipPastePhoto
                     int old_X_black = beforeDotBorder[lastPoint_idx].X;
                     int old_Y_black = beforeDotBorder[lastPoint_idx].Y;
 
-                    double old_Distance = Math.Pow((blackPt.X - old_X_black), 2.0) + Math.Pow((blackPt.Y - old_Y_black), 2.0);
+                    double blackDistSq = Math.Pow((blackPt.X - old_X_black), 2.0) + Math.Pow((blackPt.Y - old_Y_black), 2.0);
 
                     // A squared distance of 2 or less means the new point touches the last one
                     // (8-neighbour). Otherwise SetBorderLine fills the gap with a straight line
                     // and appends the points it draws.
-                    if (old_Distance <= 2)
+                    if (blackDistSq <= 2)
                     {
                         beforeDotBorder.Add(blackPt); bits[blackIdx + 3] = 0;
                     }
@@ -1091,16 +1091,16 @@ namespace ClipPastePhoto
                     int old_X_white = afterDotBorder[lastPoint_idx].X;
                     int old_Y_white = afterDotBorder[lastPoint_idx].Y;
 
-                    double new_Distance = Math.Pow((whitePt.X - old_X_white), 2.0) + Math.Pow((whitePt.Y - old_Y_white), 2.0);
+                    double whiteDistSq = Math.Pow((whitePt.X - old_X_white), 2.0) + Math.Pow((whitePt.Y - old_Y_white), 2.0);
 
                     // The return here also skips adding the outer point. By this time the inner
                     // point has already been added above.
-                    if (new_Distance == 0)
+                    if (whiteDistSq == 0)
                     {
                         return; //Same point as the last one, nothing to add
                     }
 
-                    if (new_Distance <= 2)
+                    if (whiteDistSq <= 2)
                     {
                         // Outer border points are marked with alpha 1, and RepairDotHole,
                         // BorderSlimming and TracePoint_change look for that value.
@@ -2945,11 +2945,7 @@ namespace ClipPastePhoto
             HLSToRGB(h, s, l, out r, out g, out b);
 
             // HLSToRGB returns values from 0 to 255, so the byte casts do not wrap.
-            byte col_r = (byte)r;
-            byte col_g = (byte)g;
-            byte col_b = (byte)b;
-
-            return new byte[] { col_r, col_g, col_b };
+            return new byte[] { (byte)r, (byte)g, (byte)b };
         }
 
 
@@ -3220,8 +3216,7 @@ namespace ClipPastePhoto
             finishX--;
             // Every span is queued so FloodFill can scan the rows directly above and below it.
             // Spans are processed oldest first.
-            ScanSpan r = new ScanSpan(firstX, finishX, y);
-            ranges.Add(r);
+            ranges.Add(new ScanSpan(firstX, finishX, y));
         }
 
         /// <summary>
