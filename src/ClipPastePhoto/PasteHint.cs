@@ -15,19 +15,19 @@ namespace ClipPastePhoto {
     /// Picture entries are Labels that show an Image from the form's resources rather than
     /// PictureBox controls.
     /// </summary>
-    internal Label FirstIconPicture;
+    internal Label PaintEditPicture;
     private Label IntroLabel;
-    private Label SecondIconPicture;
+    private Label ScannerPastePicture;
     internal Label OtherEditorsLabel;
-    internal Label ThirdIconPicture;
+    internal Label PictureManagerPicture;
     internal Label AnyEditorTitleLabel;
     internal Label PaintEditLabel;
-    internal Label FourthIconPicture;
+    internal Label ImageMagicIconPicture;
     internal Label NonMicrosoftEditorLabel;
-    internal Label FifthIconPicture;
-    internal Label DescriptionLabelA;
-    internal Label DescriptionLabelB;
-    internal Label SixthIconPicture;
+    internal Label MicrosoftPasteNotePicture;
+    internal Label ImageMagicIconHintLabel;
+    internal Label MicrosoftPasteMenuLabel;
+    internal Label MicrosoftPasteMenuPicture;
     internal Label SubheadingLabel;
     internal Label EpsonScanIconPicture;
     internal Label TipsTitleLabel;
@@ -63,7 +63,7 @@ namespace ClipPastePhoto {
     internal Label AppIconPicture;
     private Panel ContentPanel;
     private Label ClipboardTipsTitleLabel;
-    internal Label DescriptionLabelC;
+    internal Label ClipboardTipsLabel;
     internal Label ClipboardTipsIconPicture;
     internal Label ImageMagicPicture;
     internal Label PaintPicture;
@@ -96,19 +96,19 @@ namespace ClipPastePhoto {
       System.ComponentModel.ComponentResourceManager resources = (new System.ComponentModel.ComponentResourceManager(typeof (PasteHint)));
       this.PaintShortcutLabel = new Label();
       this.PaintIconHintLabel = new Label();
-      this.FirstIconPicture = new Label();
+      this.PaintEditPicture = new Label();
       this.IntroLabel = new Label();
-      this.SecondIconPicture = new Label();
+      this.ScannerPastePicture = new Label();
       this.OtherEditorsLabel = new Label();
-      this.ThirdIconPicture = new Label();
+      this.PictureManagerPicture = new Label();
       this.AnyEditorTitleLabel = new Label();
       this.PaintEditLabel = new Label();
-      this.FourthIconPicture = new Label();
+      this.ImageMagicIconPicture = new Label();
       this.NonMicrosoftEditorLabel = new Label();
-      this.FifthIconPicture = new Label();
-      this.DescriptionLabelA = new Label();
-      this.DescriptionLabelB = new Label();
-      this.SixthIconPicture = new Label();
+      this.MicrosoftPasteNotePicture = new Label();
+      this.ImageMagicIconHintLabel = new Label();
+      this.MicrosoftPasteMenuLabel = new Label();
+      this.MicrosoftPasteMenuPicture = new Label();
       this.SubheadingLabel = new Label();
       this.EpsonScanIconPicture = new Label();
       this.TipsTitleLabel = new Label();
@@ -151,7 +151,7 @@ namespace ClipPastePhoto {
       this.PaintCaptionLabel = new Label();
       this.PreviewTextLabel = new Label();
       this.ClipboardTipsTitleLabel = new Label();
-      this.DescriptionLabelC = new Label();
+      this.ClipboardTipsLabel = new Label();
       this.ClipboardTipsIconPicture = new Label();
       this.HeaderPanel.SuspendLayout();
       this.ContentPanel.SuspendLayout();
@@ -178,13 +178,13 @@ namespace ClipPastePhoto {
       this.PaintIconHintLabel.TabIndex = 150;
       this.PaintIconHintLabel.Text = "Paint icon is in Windows\'s Accessories folder or Apps";
       // 
-      // FirstIconPicture
+      // PaintEditPicture
       // 
-      this.FirstIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPaintPic3.Image")));
-      this.FirstIconPicture.Location = new System.Drawing.Point(28, 902);
-      this.FirstIconPicture.Name = "lblPaintPic3";
-      this.FirstIconPicture.Size = new System.Drawing.Size(76, 75);
-      this.FirstIconPicture.TabIndex = 149;
+      this.PaintEditPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPaintPic3.Image")));
+      this.PaintEditPicture.Location = new System.Drawing.Point(28, 902);
+      this.PaintEditPicture.Name = "lblPaintPic3";
+      this.PaintEditPicture.Size = new System.Drawing.Size(76, 75);
+      this.PaintEditPicture.TabIndex = 149;
       // 
       // IntroLabel
       // 
@@ -197,13 +197,13 @@ namespace ClipPastePhoto {
       this.IntroLabel.TabIndex = 148;
       this.IntroLabel.Text = "ClipPastePhoto - I  pasted Image with large attachment size limit";
       // 
-      // SecondIconPicture
+      // ScannerPastePicture
       // 
-      this.SecondIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPastehere2.Image")));
-      this.SecondIconPicture.Location = new System.Drawing.Point(31, 233);
-      this.SecondIconPicture.Name = "lblPastehere2";
-      this.SecondIconPicture.Size = new System.Drawing.Size(85, 75);
-      this.SecondIconPicture.TabIndex = 147;
+      this.ScannerPastePicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPastehere2.Image")));
+      this.ScannerPastePicture.Location = new System.Drawing.Point(31, 233);
+      this.ScannerPastePicture.Name = "lblPastehere2";
+      this.ScannerPastePicture.Size = new System.Drawing.Size(85, 75);
+      this.ScannerPastePicture.TabIndex = 147;
       // 
       // OtherEditorsLabel
       // 
@@ -215,13 +215,13 @@ namespace ClipPastePhoto {
       this.OtherEditorsLabel.TabIndex = 146;
       this.OtherEditorsLabel.Text = "Can be edited by Photoshop, Microsoft ImageMagic Editor and all other image softwares";
       // 
-      // ThirdIconPicture
+      // PictureManagerPicture
       // 
-      this.ThirdIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPictureMagic2.Image")));
-      this.ThirdIconPicture.Location = new System.Drawing.Point(33, 1761);
-      this.ThirdIconPicture.Name = "lblPictureMagic2";
-      this.ThirdIconPicture.Size = new System.Drawing.Size(175, 118);
-      this.ThirdIconPicture.TabIndex = 145;
+      this.PictureManagerPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPictureMagic2.Image")));
+      this.PictureManagerPicture.Location = new System.Drawing.Point(33, 1761);
+      this.PictureManagerPicture.Name = "lblPictureMagic2";
+      this.PictureManagerPicture.Size = new System.Drawing.Size(175, 118);
+      this.PictureManagerPicture.TabIndex = 145;
       // 
       // AnyEditorTitleLabel
       // 
@@ -243,13 +243,13 @@ namespace ClipPastePhoto {
       this.PaintEditLabel.TabIndex = 142;
       this.PaintEditLabel.Text = "Can paste into  Paint  and edit size in Paint";
       // 
-      // FourthIconPicture
+      // ImageMagicIconPicture
       // 
-      this.FourthIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblImageMagic2.Image")));
-      this.FourthIconPicture.Location = new System.Drawing.Point(28, 598);
-      this.FourthIconPicture.Name = "lblImageMagic2";
-      this.FourthIconPicture.Size = new System.Drawing.Size(219, 89);
-      this.FourthIconPicture.TabIndex = 141;
+      this.ImageMagicIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblImageMagic2.Image")));
+      this.ImageMagicIconPicture.Location = new System.Drawing.Point(28, 598);
+      this.ImageMagicIconPicture.Name = "lblImageMagic2";
+      this.ImageMagicIconPicture.Size = new System.Drawing.Size(219, 89);
+      this.ImageMagicIconPicture.TabIndex = 141;
       // 
       // NonMicrosoftEditorLabel
       // 
@@ -261,41 +261,41 @@ namespace ClipPastePhoto {
       this.NonMicrosoftEditorLabel.TabIndex = 140;
       this.NonMicrosoftEditorLabel.Text = "Paste into Non-Microsoft editor like Photoshop";
       // 
-      // FifthIconPicture
+      // MicrosoftPasteNotePicture
       // 
-      this.FifthIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPastehere1.Image")));
-      this.FifthIconPicture.Location = new System.Drawing.Point(31, 453);
-      this.FifthIconPicture.Name = "lblPastehere1";
-      this.FifthIconPicture.Size = new System.Drawing.Size(125, 95);
-      this.FifthIconPicture.TabIndex = 139;
+      this.MicrosoftPasteNotePicture.Image = ((System.Drawing.Image)(resources.GetObject("lblPastehere1.Image")));
+      this.MicrosoftPasteNotePicture.Location = new System.Drawing.Point(31, 453);
+      this.MicrosoftPasteNotePicture.Name = "lblPastehere1";
+      this.MicrosoftPasteNotePicture.Size = new System.Drawing.Size(125, 95);
+      this.MicrosoftPasteNotePicture.TabIndex = 139;
       // 
-      // DescriptionLabelA
+      // ImageMagicIconHintLabel
       // 
-      this.DescriptionLabelA.AutoSize = true;
-      this.DescriptionLabelA.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.DescriptionLabelA.Location = new System.Drawing.Point(21, 570);
-      this.DescriptionLabelA.Name = "lblImageMagicIcon1";
-      this.DescriptionLabelA.Size = new System.Drawing.Size(229, 12);
-      this.DescriptionLabelA.TabIndex = 138;
-      this.DescriptionLabelA.Text = "ImageMagic icon seaches *magic* in Windows\'s Apps";
+      this.ImageMagicIconHintLabel.AutoSize = true;
+      this.ImageMagicIconHintLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.ImageMagicIconHintLabel.Location = new System.Drawing.Point(21, 570);
+      this.ImageMagicIconHintLabel.Name = "lblImageMagicIcon1";
+      this.ImageMagicIconHintLabel.Size = new System.Drawing.Size(229, 12);
+      this.ImageMagicIconHintLabel.TabIndex = 138;
+      this.ImageMagicIconHintLabel.Text = "ImageMagic icon seaches *magic* in Windows\'s Apps";
       // 
-      // DescriptionLabelB
+      // MicrosoftPasteMenuLabel
       // 
-      this.DescriptionLabelB.AutoSize = true;
-      this.DescriptionLabelB.BackColor = System.Drawing.SystemColors.HighlightText;
-      this.DescriptionLabelB.Location = new System.Drawing.Point(165, 366);
-      this.DescriptionLabelB.Name = "lblMicrosoftPaste2";
-      this.DescriptionLabelB.Size = new System.Drawing.Size(155, 36);
-      this.DescriptionLabelB.TabIndex = 137;
-      this.DescriptionLabelB.Text = "Right-click > Paste in Microsoft ImageEditor";
+      this.MicrosoftPasteMenuLabel.AutoSize = true;
+      this.MicrosoftPasteMenuLabel.BackColor = System.Drawing.SystemColors.HighlightText;
+      this.MicrosoftPasteMenuLabel.Location = new System.Drawing.Point(165, 366);
+      this.MicrosoftPasteMenuLabel.Name = "lblMicrosoftPaste2";
+      this.MicrosoftPasteMenuLabel.Size = new System.Drawing.Size(155, 36);
+      this.MicrosoftPasteMenuLabel.TabIndex = 137;
+      this.MicrosoftPasteMenuLabel.Text = "Right-click > Paste in Microsoft ImageEditor";
       // 
-      // SixthIconPicture
+      // MicrosoftPasteMenuPicture
       // 
-      this.SixthIconPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblMicrosoftPaste2.Image")));
-      this.SixthIconPicture.Location = new System.Drawing.Point(31, 354);
-      this.SixthIconPicture.Name = "lblMicrosoftPaste2";
-      this.SixthIconPicture.Size = new System.Drawing.Size(128, 87);
-      this.SixthIconPicture.TabIndex = 136;
+      this.MicrosoftPasteMenuPicture.Image = ((System.Drawing.Image)(resources.GetObject("lblMicrosoftPaste2.Image")));
+      this.MicrosoftPasteMenuPicture.Location = new System.Drawing.Point(31, 354);
+      this.MicrosoftPasteMenuPicture.Name = "lblMicrosoftPaste2";
+      this.MicrosoftPasteMenuPicture.Size = new System.Drawing.Size(128, 87);
+      this.MicrosoftPasteMenuPicture.TabIndex = 136;
       // 
       // SubheadingLabel
       // 
@@ -630,37 +630,37 @@ namespace ClipPastePhoto {
       this.ContentPanel.Controls.Add(this.ClipboardTipsTitleLabel);
       this.ContentPanel.Controls.Add(this.TipsTitleLabel);
       this.ContentPanel.Controls.Add(this.EpsonScanIconPicture);
-      this.ContentPanel.Controls.Add(this.DescriptionLabelC);
+      this.ContentPanel.Controls.Add(this.ClipboardTipsLabel);
       this.ContentPanel.Controls.Add(this.OperaLinkLabel);
       this.ContentPanel.Controls.Add(this.ClipboardTipsIconPicture);
       this.ContentPanel.Controls.Add(this.SubheadingLabel);
       this.ContentPanel.Controls.Add(this.NoteLabel);
       this.ContentPanel.Controls.Add(this.NokiaBrowserLabel);
       this.ContentPanel.Controls.Add(this.MicrosoftPastePicture);
-      this.ContentPanel.Controls.Add(this.SixthIconPicture);
+      this.ContentPanel.Controls.Add(this.MicrosoftPasteMenuPicture);
       this.ContentPanel.Controls.Add(this.ScannerHintLabel);
       this.ContentPanel.Controls.Add(this.TipLabel);
       this.ContentPanel.Controls.Add(this.AttachmentTitleLabel);
-      this.ContentPanel.Controls.Add(this.DescriptionLabelB);
+      this.ContentPanel.Controls.Add(this.MicrosoftPasteMenuLabel);
       this.ContentPanel.Controls.Add(this.ScannerTitleLabel);
       this.ContentPanel.Controls.Add(this.WordExcelHintLabel);
       this.ContentPanel.Controls.Add(this.AttachmentHintLabel);
-      this.ContentPanel.Controls.Add(this.DescriptionLabelA);
+      this.ContentPanel.Controls.Add(this.ImageMagicIconHintLabel);
       this.ContentPanel.Controls.Add(this.PaintShortcutLabel);
       this.ContentPanel.Controls.Add(this.NokiaS60Picture);
       this.ContentPanel.Controls.Add(this.PaintIconHintLabel);
-      this.ContentPanel.Controls.Add(this.FifthIconPicture);
+      this.ContentPanel.Controls.Add(this.MicrosoftPasteNotePicture);
       this.ContentPanel.Controls.Add(this.ConvertIconPicture);
       this.ContentPanel.Controls.Add(this.ScreenshotPicture);
-      this.ContentPanel.Controls.Add(this.FirstIconPicture);
+      this.ContentPanel.Controls.Add(this.PaintEditPicture);
       this.ContentPanel.Controls.Add(this.NonMicrosoftEditorLabel);
       this.ContentPanel.Controls.Add(this.AttachmentPicture);
       this.ContentPanel.Controls.Add(this.NokiaS60Label);
       this.ContentPanel.Controls.Add(this.IntroLabel);
-      this.ContentPanel.Controls.Add(this.FourthIconPicture);
+      this.ContentPanel.Controls.Add(this.ImageMagicIconPicture);
       this.ContentPanel.Controls.Add(this.ConvertHintLabel);
       this.ContentPanel.Controls.Add(this.WordExcelTitleLabel);
-      this.ContentPanel.Controls.Add(this.SecondIconPicture);
+      this.ContentPanel.Controls.Add(this.ScannerPastePicture);
       this.ContentPanel.Controls.Add(this.PaintEditLabel);
       this.ContentPanel.Controls.Add(this.MobileTitleLabel);
       this.ContentPanel.Controls.Add(this.WordPicture);
@@ -668,7 +668,7 @@ namespace ClipPastePhoto {
       this.ContentPanel.Controls.Add(this.AnyEditorTitleLabel);
       this.ContentPanel.Controls.Add(this.MobileHintLabel);
       this.ContentPanel.Controls.Add(this.MobilePastePicture);
-      this.ContentPanel.Controls.Add(this.ThirdIconPicture);
+      this.ContentPanel.Controls.Add(this.PictureManagerPicture);
       this.ContentPanel.Location = new System.Drawing.Point(11, 145);
       this.ContentPanel.Name = "ContentPanel";
       this.ContentPanel.Size = new System.Drawing.Size(444, 1900);
@@ -754,15 +754,15 @@ namespace ClipPastePhoto {
       this.ClipboardTipsTitleLabel.TabIndex = 73;
       this.ClipboardTipsTitleLabel.Text = "Clipboard Tips";
       // 
-      // DescriptionLabelC
+      // ClipboardTipsLabel
       // 
-      this.DescriptionLabelC.AutoSize = true;
-      this.DescriptionLabelC.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-      this.DescriptionLabelC.Location = new System.Drawing.Point(101, 44);
-      this.DescriptionLabelC.Name = "lblClipboardTips";
-      this.DescriptionLabelC.Size = new System.Drawing.Size(275, 48);
-      this.DescriptionLabelC.TabIndex = 72;
-      this.DescriptionLabelC.Text = "You can paste this Image by:        Microsoft Paint        Microsoft Word / Excel / P" +
+      this.ClipboardTipsLabel.AutoSize = true;
+      this.ClipboardTipsLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+      this.ClipboardTipsLabel.Location = new System.Drawing.Point(101, 44);
+      this.ClipboardTipsLabel.Name = "lblClipboardTips";
+      this.ClipboardTipsLabel.Size = new System.Drawing.Size(275, 48);
+      this.ClipboardTipsLabel.TabIndex = 72;
+      this.ClipboardTipsLabel.Text = "You can paste this Image by:        Microsoft Paint        Microsoft Word / Excel / P" +
     "owerPoint        Microsoft Email Editor            Any Image Editor";
       // 
       // ClipboardTipsIconPicture
