@@ -1129,7 +1129,7 @@ namespace ClipPastePhoto
             if (beforeDotBorder.Count > 1)
             {
                 {
-                    int leftInnerX, rightOuterX, rightInnerX, leftOuterX, k_outerBitsIndex, k_innerBitsIndex;
+                    int leftOuterX, leftInnerX, rightOuterX, rightInnerX, k_outerBitsIndex, k_innerBitsIndex;
 
                     for (int i = 0; i < beforeDotBorder.Count; i++)
                     {
